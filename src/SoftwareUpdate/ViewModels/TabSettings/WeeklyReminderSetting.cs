@@ -1,0 +1,12 @@
+using System;
+
+public sealed class WeeklyReminderSetting : PeriodSetting2
+{
+    /// <summary>
+    ///     Initializes a new instance of the <see cref="WeeklyReminderSetting"/> class with a period of one week.
+    /// </summary>
+    public WeeklyReminderSetting()
+        : base(SettingKeys.PeriodicCheckKey, new TimeSpan(7, 0, 0, 0))
+    {
+    }
+}
