@@ -179,3 +179,68 @@ internal static partial class IntegrityChecker
     {
     }
 }
+
+internal static partial class IntegrityChecker
+{
+    private sealed partial class IntegrityState
+    {
+        /// <summary>
+        /// The kept signature: _first holds its low half, _second its high half.
+        /// </summary>
+        internal long GetSignature()
+        {
+            return ((long)_second << 32) | (uint)_first;
+        }
+
+        internal void SetSignature(long signature)
+        {
+            _first = (int)signature;
+            _second = (int)(signature >> 32);
+        }
+    }
+
+    private sealed partial class ModuleIdentity
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetToken()
+        {
+            return TokenResolver.ResolveToken();
+        }
+    }
+
+    private sealed partial class ValueSource
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetValue()
+        {
+            return TokenMixer.Merge(GetMetadataToken(typeof(ReservedMarker)), GetMetadataToken(typeof(SpareProbe)));
+        }
+    }
+
+    private static class TokenMixer
+    {
+        internal static int Combine(int first, int second)
+        {
+            unchecked
+            {
+                return (first * -1640531535) ^ second;
+            }
+        }
+
+        internal static int Mix(int first, int second)
+        {
+            unchecked
+            {
+                return ((first << 5) | (int)((uint)first >> 27)) + (second ^ 0x5bd1e995);
+            }
+        }
+
+        internal static int Merge(int first, int second)
+        {
+            unchecked
+            {
+                return ((first << 16) | (int)((uint)first >> 16)) ^ (second * 0x01000193);
+            }
+        }
+    }
+}

@@ -6,7 +6,7 @@ public sealed class DownloadSettingsViewModel : SettingsViewModelBase, JaldeMex.
     private System.Windows.Visibility errorBorderVisibility = System.Windows.Visibility.Collapsed;
     private string errorText = string.Empty;
     public DownloadSettingsViewModel() : 
-            base(ResourceStrings.LocalizedMessage120(), new System.Collections.ObjectModel.Collection<SettingsItem>() {
+            base(ResourceStrings.LocalizedMessage120(), new System.Collections.ObjectModel.Collection<RegistrySetting>() {
                     forcedUpdateSetting,
                     autoDownloadSetting,
                     bigFilesSetting,
@@ -14,9 +14,9 @@ public sealed class DownloadSettingsViewModel : SettingsViewModelBase, JaldeMex.
         JaldeMex.SoftwareUpdate.UpdateManagerPersistent.GetMaxImplicitDownloadSizeCallback = new JaldeMex.SoftwareUpdate.UpdateManagerPersistent.GetMaxSize(GetMaxImplicitDownloadSize);
     }
 
-    private static readonly ToggleSetting forcedUpdateSetting = new ToggleSetting();
-    private static readonly AutoDownloadSetting autoDownloadSetting = new AutoDownloadSetting();
-    private static readonly BigFilesSetting bigFilesSetting = new BigFilesSetting();
+    private static readonly ActivationSetting forcedUpdateSetting = new ActivationSetting();
+    private static readonly StartupCheckSetting autoDownloadSetting = new StartupCheckSetting();
+    private static readonly ReminderSetting bigFilesSetting = new ReminderSetting();
     private static readonly LimitSetting limitSetting = new LimitSetting();
 
     public bool IsCheckedForcedUpdate {
@@ -93,8 +93,8 @@ public sealed class DownloadSettingsViewModel : SettingsViewModelBase, JaldeMex.
 
     private void EnableBehaviorSwitches() {
         if ((System.Windows.Application.Current != null)) {
-            MainViewModel.GetInstance().CategoryListboxEnable = true;
-            JaldeMex.SoftwareUpdate.MainWindow.찔().bgw(true);
+            SettingsViewModel.GetInstance().CategoryListboxEnable = true;
+            JaldeMex.SoftwareUpdate.MainWindow.Instance.EnterReady(true);
         }
         this.behaviorSwitchesEnabled = true;
         this.RaisePropertyChanged(App.Strings.StringTable.GetString740());
@@ -102,8 +102,8 @@ public sealed class DownloadSettingsViewModel : SettingsViewModelBase, JaldeMex.
 
     private void DisableBehaviorSwitches() {
         if ((System.Windows.Application.Current != null)) {
-            MainViewModel.GetInstance().CategoryListboxEnable = false;
-            JaldeMex.SoftwareUpdate.MainWindow.찔().bgw(false);
+            SettingsViewModel.GetInstance().CategoryListboxEnable = false;
+            JaldeMex.SoftwareUpdate.MainWindow.Instance.EnterReady(false);
         }
         this.behaviorSwitchesEnabled = false;
         this.RaisePropertyChanged(App.Strings.StringTable.GetString740());

@@ -15,7 +15,7 @@ public sealed class MessageWindow : System.Windows.Window, System.Windows.Markup
 
     public MessageWindow(Presentation.WindowMode mode) {
         this.InitializeComponent();
-        this.DataContext = new Presentation.DialogViewModel(this);
+        this.DataContext = new global::DownloadPromptController(this);
         if (mode == Presentation.WindowMode.RestartRequiredAfterUpdate) {
             this.firstIcon.Visibility = System.Windows.Visibility.Visible;
             this.messageText.Text = Presentation.ResourceStrings.LocalizedMessage224();

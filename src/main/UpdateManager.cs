@@ -54,7 +54,7 @@ public sealed class PopupManager
     {
         if (sesuUpdate != null && !string.IsNullOrEmpty (sesuUpdate.Title))
         {
-            var win = new SingleUpdateView();
+            var win = new ContentPanel();
             PopupViewModel.GetInstance().UpdateTitleForNextPopup = sesuUpdate.Title;
             win.DataContext = PopupViewModel.GetInstance();
             ShowUserControlInPopup(win);
@@ -107,7 +107,7 @@ public sealed class PopupManager
         // if not yet displayed
         if (uc == null)
         {
-            var win = new UpdateSummaryControl();
+            var win = new BlankPageView();
             win.DataContext = PopupViewModel.GetInstance();
             if (win.ApplyInformKinds(informOnUpdateKind))
             {

@@ -791,12 +791,12 @@ namespace JaldeMex.SoftwareUpdate
             {
                 if (IsCollectedSettingsBag(settingsBag))
                 {
-                    foreach (PeriodSetting setting in settingsBag.Settings)
+                    foreach (RegistrySetting setting in settingsBag.Settings)
                     {
                         if (IsCollectedSetting(setting))
                         {
-                            AddSesuSettingsValue(setting.SettingsName, setting.Value);
-                            Log.Information(StringTable.GetString113(), setting.SettingsName, setting.Value);
+                            AddSesuSettingsValue(setting.SettingsName, setting.SettingsValue);
+                            Log.Information(StringTable.GetString113(), setting.SettingsName, setting.SettingsValue);
                         }
                     }
                 }
@@ -820,7 +820,7 @@ namespace JaldeMex.SoftwareUpdate
                    settingsBag is DownloadSettingsViewModel2;
         }
 
-        private static bool IsCollectedSetting(PeriodSetting setting)
+        private static bool IsCollectedSetting(RegistrySetting setting)
         {
             var b = true;
             if (setting is DownloadLocationSetting ||

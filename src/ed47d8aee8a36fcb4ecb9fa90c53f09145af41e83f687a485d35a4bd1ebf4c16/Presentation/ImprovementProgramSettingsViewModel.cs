@@ -12,7 +12,7 @@ namespace Presentation
     public sealed class ImprovementProgramSettingsViewModel : SettingsViewModelBase
     {
         public ImprovementProgramSettingsViewModel()
-            : base(ResourceStrings.LocalizedMessage133(), new Collection<SettingsItem> { ImprovementProgramSetting })
+            : base(ResourceStrings.LocalizedMessage133(), new Collection<RegistrySetting> { ImprovementProgramSetting })
         {
         }
 

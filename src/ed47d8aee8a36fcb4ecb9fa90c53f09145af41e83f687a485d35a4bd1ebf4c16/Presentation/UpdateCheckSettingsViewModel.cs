@@ -14,7 +14,7 @@ namespace Presentation
         private System.TimeSpan _maxTimeToNextCheckForUpdates;
 
         public UpdateCheckSettingsViewModel()
-            : base(ResourceStrings.LocalizedMessage044(), new Collection<SettingsItem> { NewCriticalSetting, AvailableCriticalSetting, NewNormalSetting })
+            : base(ResourceStrings.LocalizedMessage044(), new Collection<RegistrySetting> { NewCriticalSetting, AvailableCriticalSetting, NewNormalSetting })
         {
             this.SelectableValues = this.CreateSelectableValues();
             this.NewCriticalUpdatePeriod = NewCriticalSetting.Period;

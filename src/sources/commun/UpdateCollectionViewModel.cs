@@ -50,7 +50,7 @@ public sealed class UpdateViewModelCollection : Collection<UpdateViewModel>
     protected override void InsertItem(int index, UpdateViewModel updateVM)
     {
         ActiveUpdatesCollectionMutex.WaitOne();
-        if (!Items.Any((item) => (updateVM.AreUpdatesEqual(item))))
+        if (!Items.Any((item) => (updateVM.IsSameUpdateAs(item))))
         {
             base.InsertItem(index, updateVM);
         }

@@ -14,6 +14,8 @@ using Path = System.IO.Path;
 using JaldeMex.SesuUtilities;
 using App.Strings;
 using Presentation;
+using UpdateDialogType = Presentation.WindowMode;
+using JaldeMex.SoftwareUpdate.ViewModels.TabSettings;
 
 namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
 {
@@ -390,7 +392,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         void CancelDownload_Executed()
         {
             _userHasCancelledDownload = true;
-            if (MessageDialog2.ShowWarning())
+            if (MessageDialog.ShowErrorDialog())
             {
                 UpdateInfo[0].CancelDownloadAsap();
                 while (UpdateInfo[0].IsDownloadBusy)
@@ -466,7 +468,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             {
                 if (Application.Current != null)
                 {
-                    new MessageWindow(UpdateDialogType.MissingFileLocation) { Owner = (Window)MainWindow.GetWindow() }.ShowDialog();
+                    new MessageWindow(UpdateDialogType.MissingFileLocation) { Owner = MainWindow.Instance }.ShowDialog();
                    
                     return;
                 }
@@ -480,7 +482,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 if (Application.Current != null)
                 {
                     IsChecked = true;
-                    new MessageWindow(UpdateDialogType.InsufficientUpdateDownloadMemory) { Owner = (Window)MainWindow.GetWindow() }.ShowDialog();
+                    new MessageWindow(UpdateDialogType.InsufficientUpdateDownloadMemory) { Owner = MainWindow.Instance }.ShowDialog();
 
                     return;
                 }
@@ -779,19 +781,19 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         {
             var shouldDelete = false;
 
-            if (SettingsViewModel.GetInstance().DownloadSettings.SelectedKeepUpdatesSetting.Value == 
+            if (SettingsViewModel.GetInstance().DownloadSettings.SelectedKeepUpdatesSetting.GetAction() == 
                 KeepUpdatesMode.Delete)
             {
                 shouldDelete = true;
             }
-            else if (SettingsViewModel.GetInstance().DownloadSettings.SelectedKeepUpdatesSetting.Value ==
+            else if (SettingsViewModel.GetInstance().DownloadSettings.SelectedKeepUpdatesSetting.GetAction() ==
                      KeepUpdatesMode.Confirm)
             {
-                shouldDelete = !MessageDialog2.ShowNotice();
+                shouldDelete = !MessageDialog.ShowInfoDialog();
             }
             else
             {
-                Log.Information("Keeping installers even though KeepUpdatesValue={KeepUpdatesValue}", SettingsViewModel.GetInstance().DownloadSettings.SelectedKeepUpdatesSetting.Value);
+                Log.Information("Keeping installers even though KeepUpdatesValue={KeepUpdatesValue}", SettingsViewModel.GetInstance().DownloadSettings.SelectedKeepUpdatesSetting.GetAction());
             }
             return shouldDelete;
         }
@@ -1104,7 +1106,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             //Prevents second dialog from being shown through MainWindow.ShowWindow
             if (MainWindow.IsMainWindowShowing())
             {
-                MainWindow.GetWindow().ShowWindow(false, false);
+                MainWindow.Instance.ShowWindow(false, false);
             }
 
             if (!UpdateInstallErrorInDebugInfo)

@@ -1,7 +1,6 @@
 using AvalonLibrary.Services;
 using JaldeMex.SesuBrick.DAD;
 using App.Strings;
-using JaldeMex.SoftwareUpdate.HardwareAccess;
 using JaldeMex.SoftwareUpdate.ViewModels.TabSettings;
 
 using Serilog;

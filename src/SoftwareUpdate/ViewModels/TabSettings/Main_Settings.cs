@@ -3,7 +3,6 @@ using App.Strings;
 using Presentation;
 using JaldeMex.SesuUtilities;
 using JaldeMex.SoftwareUpdate;
-using JaldeMex.SoftwareUpdate.HardwareAccess;
 using JaldeMex.SoftwareUpdate.Utilities;
 using JaldeMex.SoftwareUpdate.ViewModels.TabSettings;
 using Serilog;
@@ -345,7 +344,7 @@ public sealed class SettingsViewModel : NotifyBase
             }
 
             GetInstance().CategoryListboxEnable = true;
-            MainWindow.Instance().EnterReady(true);
+            MainWindow.Instance.EnterReady(true);
             
             RestartSesu.RestartSesuWithArguments(string.Empty);
         }

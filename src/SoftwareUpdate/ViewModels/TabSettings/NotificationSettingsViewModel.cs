@@ -2,7 +2,6 @@ using AvalonLibrary.Services;
 using JaldeMex.SesuBrick.DAD;
 using App.Strings;
 using JaldeMex.SesuUtilities;
-using JaldeMex.SoftwareUpdate.HardwareAccess;
 using JaldeMex.SoftwareUpdate.Utilities;
 using JaldeMex.SoftwareUpdate.ViewModels.TabSettings;
 using Serilog;

@@ -621,7 +621,7 @@ namespace App.Strings
         }
         public static string GetString529()
         {
-            return Cache[529] ?? DecodeAndCache( 529, 15040, 61 );
+            return Cache[529] ?? DecodeAndCache( 529, 15040, 56 );
         }
         public static string GetString530()
         {
@@ -681,7 +681,7 @@ namespace App.Strings
         }
         public static string GetString544()
         {
-            return Cache[544] ?? DecodeAndCache( 544, 15760, 14 );
+            return Cache[544] ?? DecodeAndCache( 544, 23154, 15 );
         }
         public static string GetString545()
         {
@@ -1445,7 +1445,7 @@ namespace App.Strings
         }
         public static string GetString735()
         {
-            return Cache[735] ?? DecodeAndCache( 735, 22439, 38 );
+            return Cache[735] ?? DecodeAndCache( 735, 22439, 21 );
         }
         public static string GetString736()
         {
@@ -1493,7 +1493,7 @@ namespace App.Strings
         }
         public static string GetString747()
         {
-            return Cache[747] ?? DecodeAndCache( 747, 22653, 4 );
+            return Cache[747] ?? DecodeAndCache( 747, 22653, 0 );
         }
         public static string GetString748()
         {

@@ -1,0 +1,11 @@
+namespace Presentation {
+
+/// <summary>
+/// Gives the base name of the embedded resources of ResourceStrings.
+/// </summary>
+internal static class KeyLookup {
+    internal static string je(int key) {
+        return "JaldeMex.SoftwareUpdate.Presentation.ResourceStrings";
+    }
+}
+}

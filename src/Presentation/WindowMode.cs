@@ -1,0 +1,13 @@
+namespace Presentation
+{
+    /// <summary>
+    /// The modes of MessageWindow (also known as UpdateDialogType).
+    /// </summary>
+    public enum WindowMode
+    {
+        RestartRequiredAfterUpdate,
+        RestartRequiredBeforeUpdate,
+        MissingFileLocation,
+        InsufficientUpdateDownloadMemory
+    }
+}
