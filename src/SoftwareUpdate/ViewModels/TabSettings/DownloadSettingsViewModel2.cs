@@ -84,11 +84,12 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabSettings
         }
 
         /// <summary>
-        /// Moves the download folder back to the default one (at the first start with automatic downloads).
+        /// Moves the download folder back to the default one, and creates it (at the first start with automatic downloads).
         /// </summary>
         public void ResetLegacyDownloadLocation()
         {
             downloadLocationSetting.ResetSetting();
+            Directory.CreateDirectory(downloadLocationSetting.DownloadLocation.FullName);
             this.RaisePropertyChanged("DownloadLocation");
             this.RaisePropertyChanged("DownloadLocationPath");
         }
