@@ -40,7 +40,8 @@ namespace Avalon.Windows.Controls
             set
             {
                 _icon = value;
-                _taskbarIcon.IconSource = value;
+                // the package makes its icon from .ico data only; GeneratedIconSource draws from any bitmap (PNG)
+                _taskbarIcon.IconSource = value == null ? null : new GeneratedIconSource { BackgroundSource = value };
             }
         }
 

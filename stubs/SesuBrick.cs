@@ -262,7 +262,7 @@ namespace JaldeMex.SesuBrick
         public string LastTriedDownloadPath { get; private set; }
 
         /// <summary>
-        ///     While it returns true, the copy slows down.
+        ///     While it returns false (nobody watches the download), the copy slows down.
         /// </summary>
         public Func<bool> ThrottleCallback { get; set; }
 
@@ -374,7 +374,7 @@ namespace JaldeMex.SesuBrick
                             Raise(DownloadStage.DownloadingFile, Math.Min(written, DownloadSize), null);
                         }
 
-                        if (ThrottleCallback != null && ThrottleCallback())
+                        if (ThrottleCallback != null && !ThrottleCallback())
                         {
                             Thread.Sleep(50);
                         }

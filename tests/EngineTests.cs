@@ -95,20 +95,34 @@ public sealed class EngineTests : IDisposable
     }
 
     [Fact]
-    public void Reminders_ToldOncePerPeriodOfTheirKindAndNeverForAPeriodOfZero()
+    public void Reminders_OnlyOfWhatThePopupShows_OncePerPeriodOfTheirKind_ThenAsSeenUpdates()
     {
         periods.NewCriticalUpdatePeriod = TimeSpan.FromDays(1);
-        periods.AvailableCriticalUpdatePeriod = TimeSpan.Zero;
-        periods.NewNormalUpdatePeriod = TimeSpan.FromDays(7);
+        periods.AvailableCriticalUpdatePeriod = TimeSpan.FromDays(3);
+        periods.NewNormalUpdatePeriod = TimeSpan.Zero;
         WriteFeed(Product("A", Update("A-1", "Important"), Update("A-2", "Important"), Update("A-3", "Optional")));
         UpdateManager.CheckForUpdates();
-        UpdateManagerPersistent.SetToAlreadySeen(UpdateManager.AvailableUpdates[1]);
+        var told = new List<InformOnUpdateKind>();
         var now = DateTime.Now;
 
-        Assert.Equal(InformOnUpdateKind.NewCritical | InformOnUpdateKind.NewNormal, UpdateManager.DecideWhatToTellUser(now));
-        Assert.Equal(InformOnUpdateKind.None, UpdateManager.DecideWhatToTellUser(now.AddHours(23)));
-        Assert.Equal(InformOnUpdateKind.NewCritical, UpdateManager.DecideWhatToTellUser(now.AddDays(1)));
-        Assert.Equal(now.AddDays(1), UpdateManagerPersistent.LastInfoOnNewCriticalUpdates);
+        // nothing downloaded or forced: the popup would show nothing, so nothing is told or stamped
+        UpdateManager.RemindUser(now, told.Add);
+        Assert.Empty(told);
+        Assert.Equal(default(DateTime), UpdateManagerPersistent.LastInfoOnNewCriticalUpdates);
+
+        var installer = Path.Combine(folder, "installer.exe");
+        File.WriteAllText(installer, "installer");
+        foreach (var update in UpdateManager.AvailableUpdates.Where(update => update.Id != "A-2"))
+        {
+            UpdateManagerPersistent.SetDownloadProgress(update, installer, 100, 9, false);
+        }
+        UpdateManager.RemindUser(now, told.Add);
+        UpdateManager.RemindUser(now.AddHours(23), told.Add);
+        UpdateManager.RemindUser(now.AddDays(1), told.Add);
+        UpdateManager.RemindUser(now.AddDays(3), told.Add);
+
+        Assert.Equal(new[] { InformOnUpdateKind.NewCritical, InformOnUpdateKind.AvailableCritical }, told.ToArray());
+        Assert.Equal(new[] { false, true, true }, UpdateManager.AvailableUpdates.Select(UpdateManagerPersistent.IsNew));
     }
 
     [Fact]

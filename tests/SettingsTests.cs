@@ -73,6 +73,17 @@ public sealed class SettingsTests : IDisposable
     }
 
     [Fact]
+    public void ResetAutomaticDownload_IsOnLikeTheFirstStartDefault()
+    {
+        var automaticDownload = Touch(new StartupCheckSetting());
+        automaticDownload.IsActivated = false;
+
+        automaticDownload.ResetSetting();
+
+        Assert.True(automaticDownload.IsActivated);
+    }
+
+    [Fact]
     public void KeepInstallersChoice_RoundTripsThroughDeletionActionSetting()
     {
         var stored = Touch(new DeletionActionSetting());

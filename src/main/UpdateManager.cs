@@ -56,6 +56,7 @@ public sealed class PopupManager
         {
             var win = new ContentPanel();
             PopupViewModel.GetInstance().UpdateTitleForNextPopup = sesuUpdate.Title;
+            SetAllSesuUpdateReadyForInstall(new List<ISesuUpdate> { sesuUpdate }.AsReadOnly());
             win.DataContext = PopupViewModel.GetInstance();
             ShowUserControlInPopup(win);
         }

@@ -296,11 +296,7 @@ namespace JaldeMex.SoftwareUpdate
                 {
                     DownloadManager.DownloadImplicitly(implicitDownloads);
                 }
-                var kinds = DecideWhatToTellUser(DateTime.Now);
-                if (kinds != InformOnUpdateKind.None)
-                {
-                    TellUser(kinds);
-                }
+                RemindUser(DateTime.Now, TellUser);
             }
             catch (Exception ex)
             {
@@ -356,41 +352,65 @@ namespace JaldeMex.SoftwareUpdate
         }
 
         /// <summary>
-        ///     The kinds of available updates to tell the user about: a kind whose period (0 = never) has passed since
-        ///     the user was last told; their LastInfoOn… become now.
+        ///     Tells the user through tellUser of the kinds of updates that are due; the updates told about count as
+        ///     seen from then on, so that their later reminders follow the available-critical period.
         /// </summary>
-        internal static InformOnUpdateKind DecideWhatToTellUser(DateTime now)
+        internal static void RemindUser(DateTime now, Action<InformOnUpdateKind> tellUser)
+        {
+            var told = new List<ISesuUpdate>();
+            var kinds = DecideWhatToTellUser(now, told);
+            if (kinds != InformOnUpdateKind.None)
+            {
+                // the popup sorts the updates by IsNew: they are marked as seen only once it has shown them
+                tellUser(kinds);
+                told.ForEach(UpdateManagerPersistent.SetToAlreadySeen);
+            }
+        }
+
+        /// <summary>
+        ///     The kinds of the updates that the reminder popup would show, whose period (0 = never) has passed since
+        ///     the user was last told; their LastInfoOn… become now, and the updates of those kinds go to told.
+        /// </summary>
+        internal static InformOnUpdateKind DecideWhatToTellUser(DateTime now, ICollection<ISesuUpdate> told)
         {
             var settings = NotificationSettings;
-            bool hasNewCritical = false, hasAvailableCritical = false, hasNewNormal = false;
-            foreach (var update in AvailableUpdates)
+            var due = InformOnUpdateKind.None;
+            if (IsReminderDue(UpdateManagerPersistent.LastInfoOnNewCriticalUpdates, settings.NewCriticalUpdatePeriod, now))
             {
-                var isNew = UpdateManagerPersistent.IsNew(update);
-                if (update.Severity == SeverityType.Important)
-                {
-                    hasNewCritical |= isNew;
-                    hasAvailableCritical |= !isNew;
-                }
-                else
-                {
-                    hasNewNormal |= isNew;
-                }
+                due |= InformOnUpdateKind.NewCritical;
+            }
+            if (IsReminderDue(UpdateManagerPersistent.LastInfoOnAvailableCriticalUpdates, settings.AvailableCriticalUpdatePeriod, now))
+            {
+                due |= InformOnUpdateKind.AvailableCritical;
+            }
+            if (IsReminderDue(UpdateManagerPersistent.LastInfoOnNewNormalUpdates, settings.NewNormalUpdatePeriod, now))
+            {
+                due |= InformOnUpdateKind.NewNormal;
             }
 
             var kinds = InformOnUpdateKind.None;
-            if (hasNewCritical && IsReminderDue(UpdateManagerPersistent.LastInfoOnNewCriticalUpdates, settings.NewCriticalUpdatePeriod, now))
+            foreach (var update in AvailableUpdates)
             {
-                kinds |= InformOnUpdateKind.NewCritical;
-                UpdateManagerPersistent.LastInfoOnNewCriticalUpdates = now;
+                var kind = GetReminderKind(update) & due;
+                if (kind != InformOnUpdateKind.None)
+                {
+                    kinds |= kind;
+                    told.Add(update);
+                }
             }
-            if (hasAvailableCritical && IsReminderDue(UpdateManagerPersistent.LastInfoOnAvailableCriticalUpdates, settings.AvailableCriticalUpdatePeriod, now))
+
+            if ((kinds & InformOnUpdateKind.NewCritical) != 0)
             {
-                kinds |= InformOnUpdateKind.AvailableCritical;
+                // the new critical updates told about are available critical ones from now on
+                UpdateManagerPersistent.LastInfoOnNewCriticalUpdates = now;
                 UpdateManagerPersistent.LastInfoOnAvailableCriticalUpdates = now;
             }
-            if (hasNewNormal && IsReminderDue(UpdateManagerPersistent.LastInfoOnNewNormalUpdates, settings.NewNormalUpdatePeriod, now))
+            if ((kinds & InformOnUpdateKind.AvailableCritical) != 0)
             {
-                kinds |= InformOnUpdateKind.NewNormal;
+                UpdateManagerPersistent.LastInfoOnAvailableCriticalUpdates = now;
+            }
+            if ((kinds & InformOnUpdateKind.NewNormal) != 0)
+            {
                 UpdateManagerPersistent.LastInfoOnNewNormalUpdates = now;
             }
             if (kinds != InformOnUpdateKind.None)
@@ -398,6 +418,26 @@ namespace JaldeMex.SoftwareUpdate
                 UpdateManagerPersistent.Save();
             }
             return kinds;
+        }
+
+        /// <summary>
+        ///     The kind under which PopupManager.ShowPopupsForKind(kinds, true) shows the update: it shows those fully
+        ///     downloaded or forced, and the critical ones already seen whose download is paused or cancelled.
+        /// </summary>
+        private static InformOnUpdateKind GetReminderKind(ISesuUpdate update)
+        {
+            var isNew = UpdateManagerPersistent.IsNew(update);
+            var isCritical = update.Severity == SeverityType.Important;
+            if (!UpdateManagerPersistent.IsFullyDownloaded(update) && update.UpdateType != UpdateType.Forced
+                && !(isCritical && !isNew && UpdateManagerPersistent.IsDownloadPausedOrCanceled(update)))
+            {
+                return InformOnUpdateKind.None;
+            }
+            if (isCritical)
+            {
+                return isNew ? InformOnUpdateKind.NewCritical : InformOnUpdateKind.AvailableCritical;
+            }
+            return isNew ? InformOnUpdateKind.NewNormal : InformOnUpdateKind.None;
         }
 
         /// <summary>
@@ -425,11 +465,11 @@ namespace JaldeMex.SoftwareUpdate
         }
 
         /// <summary>
-        ///     Hands the kinds to the popups (and through them the tray) on the UI thread.
+        ///     Hands the kinds to the popups (and through them the tray) on the UI thread, and waits until they are shown.
         /// </summary>
         private static void TellUser(InformOnUpdateKind kinds)
         {
-            System.Windows.Application.Current?.Dispatcher.BeginInvoke((Action)(() => PopupManager.GetInstance().ShowPopupsForKind(kinds, true)));
+            System.Windows.Application.Current?.Dispatcher.Invoke((Action)(() => PopupManager.GetInstance().ShowPopupsForKind(kinds, true)));
         }
 
         #endregion

@@ -176,13 +176,15 @@ namespace JaldeMex.SoftwareUpdate
         }
 
         /// <summary>
-        /// Enables or disables the tabs other than the settings (disabled while a setting is invalid).
+        /// Enables or disables the tabs other than the settings (disabled while a setting is invalid), and hides or shows
+        /// the settings-locked text.
         /// </summary>
         public void EnterReady(bool isReady)
         {
             TabUpdatesTabItem.IsEnabled = isReady;
             TabHiddenUpdatesTabItem.IsEnabled = isReady;
             TabUpdateCenterTabItem.IsEnabled = isReady;
+            SettingsViewModel.GetInstance().VisibilityOfSettingsDisabledTextbox = isReady ? Visibility.Collapsed : Visibility.Visible;
         }
 
         /// <summary>

@@ -78,9 +78,9 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
 
         public UpdateProgressViewModel UpdateProgress { get; }
 
-        public UpdateErrorViewModel UpdateError { get; }
+        public UpdateErrorViewModel UpdateError { get; private set; }
 
-        public CollectionErrorViewModel CollectionError { get; }
+        public CollectionErrorViewModel CollectionError { get; private set; }
 
         public ReleaseNoteViewModel ReleaseNote { get; }
 
@@ -163,6 +163,11 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             {
                 IsErrorPanelShown = result == CheckForUpdatesResult.NotDoneFailed && !IsCollectionErrorPanelShown;
             }
+            // the panels read their text when bound: new ones show this check's error
+            UpdateError = new UpdateErrorViewModel();
+            CollectionError = new CollectionErrorViewModel();
+            RaisePropertyChanged(nameof(UpdateError));
+            RaisePropertyChanged(nameof(CollectionError));
             ReleaseNote.UserInfoVisibility = string.IsNullOrEmpty(new ReleaseNotesSetting().SettingsValue)
                 ? Visibility.Collapsed
                 : Visibility.Visible;
@@ -199,14 +204,17 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         }
 
         /// <summary>
-        /// Downloads the checked updates: a missing download folder puts LocationErrorMessage on
-        /// them; too little free space asks the user (MessageWindow) unless StartDownloadAnyway.
+        /// Downloads the checked updates not yet queued or downloaded: a missing download folder puts
+        /// LocationErrorMessage on them; too little free space asks the user (MessageWindow).
+        /// StartDownloadAnyway skips both checks once (the download creates the folder).
         /// </summary>
         public void InUpdateProcess()
         {
-            var checkedUpdates = _updates.Where(u => u.IsChecked).ToList();
+            var downloadAnyway = StartDownloadAnyway;
+            StartDownloadAnyway = false;
+            var checkedUpdates = _updates.Where(u => u.IsChecked && u.IsEnabled).ToList();
             var location = new DownloadLocationSetting().DownloadLocation;
-            if (!location.Exists)
+            if (!location.Exists && !downloadAnyway)
             {
                 Log.Warning("Download folder missing: " + location.FullName);
                 foreach (var update in checkedUpdates)
@@ -216,7 +224,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 return;
             }
 
-            if (!StartDownloadAnyway && !HasEnoughFreeSpace(location, checkedUpdates))
+            if (!downloadAnyway && !HasEnoughFreeSpace(location, checkedUpdates))
             {
                 if (Application.Current != null)
                 {
@@ -238,7 +246,6 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 return;
             }
 
-            StartDownloadAnyway = false;
             DownloadManager.StartDownload();
         }
 
@@ -324,6 +331,11 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 var info = update.UpdateInfo[0];
                 var shown = SeverityFilter.CategoryItems.OfType<SeverityFilterItem>().Any(i => i.IsChecked && i.Severity == info.Severity)
                             && ProductFilter.CategoryItems.OfType<ProductCodeFilterItem>().Any(i => i.IsChecked && i.ProductCode == info.ProductName);
+                if (!shown)
+                {
+                    // a hidden update can't be unchecked by the user: it is not downloaded
+                    update.IsChecked = false;
+                }
                 update.UpdateVisibility = shown ? Visibility.Visible : Visibility.Collapsed;
             }
         }

@@ -468,6 +468,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             {
                 if (Application.Current != null)
                 {
+                    IsChecked = true;
                     new MessageWindow(UpdateDialogType.MissingFileLocation) { Owner = MainWindow.Instance }.ShowDialog();
                    
                     return;
@@ -612,6 +613,14 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
 
         void Install_Executed()
         {
+            using (var rebootPending = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Component Based Servicing\RebootPending"))
+            {
+                if (rebootPending != null)
+                {
+                    new MessageWindow(UpdateDialogType.RestartRequiredBeforeUpdate) { Owner = MainWindow.Instance }.ShowDialog();
+                    return;
+                }
+            }
             InstallOrOpenFolder(false);
         }
 
@@ -723,6 +732,11 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             if (_process != null)
             {
                 Log.Information("Exit code = " + _process.ExitCode);
+                if (_process.ExitCode == 3010 || _process.ExitCode == 1641)
+                {
+                    // the installer needs a restart to finish
+                    Application.Current?.Dispatcher.BeginInvoke((Action) (() => new MessageWindow(UpdateDialogType.RestartRequiredAfterUpdate) { Owner = MainWindow.Instance }.ShowDialog()));
+                }
                 _process = null;
             }
             FinishInstall();

@@ -10,7 +10,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
     public sealed class UpdatesAvailableViewModel
     {
         /// <summary>
-        /// Opens the release note that ReleaseNotesSetting names (a file or a web address).
+        /// Opens the release note that ReleaseNotesSetting names (a file or a web address), then clears the setting.
         /// </summary>
         /// <returns>true when the release note was opened</returns>
         public static bool TryOpenReleaseNote()
@@ -25,6 +25,8 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             try
             {
                 Process.Start(new ProcessStartInfo { FileName = releaseNote, UseShellExecute = true });
+                // read once: the panel doesn't come back after the next check
+                new ReleaseNotesSetting().ResetSetting();
                 return true;
             }
             catch (Exception ex)

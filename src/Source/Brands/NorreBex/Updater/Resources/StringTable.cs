@@ -1481,7 +1481,7 @@ namespace App.Strings
         }
         public static string GetString744()
         {
-            return Cache[744] ?? DecodeAndCache( 744, 22640, 5 );
+            return Cache[744] ?? DecodeAndCache( 744, 22640, 4 );
         }
         public static string GetString745()
         {

@@ -468,7 +468,7 @@ namespace App.Strings
             "ErrorBorderVisibility", // 741
             "ErrorText", // 742
             "False", // 743
-            "False", // 744
+            "true ", // 744 (4 characters read, then filler)
             "True", // 745
             "True", // 746
             "", // 747
