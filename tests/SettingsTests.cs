@@ -73,6 +73,26 @@ public sealed class SettingsTests : IDisposable
     }
 
     [Fact]
+    public void LanguageChange_IsStoredBeforeItsHandlersRun()
+    {
+        var language = Touch(new LanguageSetting());
+        var french = new CultureInfo("fr-FR");
+        CultureInfo applied = null;
+        EventHandler handler = (s, e) => applied = new LanguageSetting().Language;
+        LanguageSetting.AddLanguageChangedHandler(handler);
+        try
+        {
+            language.Language = french;
+        }
+        finally
+        {
+            LanguageSetting.RemoveLanguageChangedHandler(handler);
+        }
+
+        Assert.Equal(french.LCID, applied.LCID);
+    }
+
+    [Fact]
     public void ResetAutomaticDownload_IsOnLikeTheFirstStartDefault()
     {
         var automaticDownload = Touch(new StartupCheckSetting());

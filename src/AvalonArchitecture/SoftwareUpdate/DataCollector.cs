@@ -145,8 +145,9 @@ namespace JaldeMex.SoftwareUpdate
         {
             try
             {
-                ManagementObjectSearcher Bf = new ManagementObjectSearcher(StringTable.GetString10());
-                foreach (ManagementBaseObject obj in Bf.Get())
+                using (ManagementObjectSearcher Bf = new ManagementObjectSearcher(StringTable.GetString10()))
+                using (ManagementObjectCollection results = Bf.Get())
+                foreach (ManagementBaseObject obj in results)
                 {
                     if (obj is ManagementObject mo) // only uses the first one found
                     {
@@ -155,7 +156,6 @@ namespace JaldeMex.SoftwareUpdate
                         break;
                     }
                 }
-                Bf.Dispose();
             }
             catch (Exception ex)
             {
@@ -167,8 +167,9 @@ namespace JaldeMex.SoftwareUpdate
         {
             try
             {
-                ManagementObjectSearcher Bf = new ManagementObjectSearcher(StringTable.GetString14());
-                foreach (ManagementObject mo in Bf.Get())
+                using (ManagementObjectSearcher Bf = new ManagementObjectSearcher(StringTable.GetString14()))
+                using (ManagementObjectCollection results = Bf.Get())
+                foreach (ManagementObject mo in results)
                 {
                     string BaseModel = mo[StringTable.GetString16()].ToString();
                     AddHardwareProfileValue(StringTable.GetString15(), BaseModel);
@@ -205,7 +206,6 @@ namespace JaldeMex.SoftwareUpdate
                     }
                     break;
                 }
-                Bf.Dispose();
             }
             catch (Exception ex)
             {
@@ -425,7 +425,7 @@ namespace JaldeMex.SoftwareUpdate
                         // Remove arguments and/or quotes
                         string finalPath = string.Empty;
                         int startIndex = filePath.StartsWith(StringTable.GetString62()) ? 1 : 0;
-                        finalPath = filePath.Substring(startIndex, extensionPosition + 3);
+                        finalPath = filePath.Substring(startIndex, extensionPosition + 4 - startIndex);
 
                         fileName = Path.GetFileName(finalPath);
 
@@ -572,7 +572,9 @@ namespace JaldeMex.SoftwareUpdate
                 if (up != null)
                 {
                     res = StringTable.GetString84();
-                    foreach (Principal pcp in up.GetAuthorizationGroups())
+                    using (up)
+                    using (PrincipalSearchResult<Principal> groups = up.GetAuthorizationGroups())
+                    foreach (Principal pcp in groups)
                     {
                         var sd = pcp.Sid;
                         if (sd.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid) ||
@@ -587,6 +589,7 @@ namespace JaldeMex.SoftwareUpdate
                 }
             }
 
+            ca?.Dispose();
             return res;
         }
 
@@ -805,7 +808,14 @@ namespace JaldeMex.SoftwareUpdate
             var forDataCollectorSettingsValue = ProxySettingsViewModel.ProxyEnabled;
             AddSesuSettingsValue(forDataCollectorSettingsValue.SettingsName, forDataCollectorSettingsValue.SettingsValue);
             Log.Information(StringTable.GetString113(), forDataCollectorSettingsValue.SettingsName, forDataCollectorSettingsValue.SettingsValue);
-            CollectDownloadLocationSettings();
+            try
+            {
+                CollectDownloadLocationSettings();
+            }
+            catch (Exception ex)
+            {
+                Log.Warning(ex, "Collecting the download location's drive data failed");
+            }
             if (IsUploadActivated())
             {
                 sesuDataCollector.Profile.UploadProfileData(false);

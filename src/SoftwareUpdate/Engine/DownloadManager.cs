@@ -141,7 +141,7 @@ namespace JaldeMex.SoftwareUpdate
             }
             lock (QueueLock)
             {
-                DownloadQueue.AddRange(downloads.Where(download => !DownloadQueue.Any(queued => queued.IsSameUpdateAs(download))).ToList());
+                DownloadQueue.AddRange(downloads);
                 if (downloadThread == null && DownloadQueue.HasItems())
                 {
                     downloadThread = new Thread(DownloadQueuedUpdates) { IsBackground = true, Name = "DownloadQueue" };
@@ -206,6 +206,11 @@ namespace JaldeMex.SoftwareUpdate
             catch (Exception ex)
             {
                 Log.Error(ex, "Download failed for update with Title = " + update.Title);
+                if (isImplicit)
+                {
+                    UpdateManagerPersistent.AddImplicitDownloadError(update);
+                    DataCollector.LastInstanciated?.EnqueueRuntimeProfileValue(DataCollector.ImplicitDownloadError, update.Id + ": " + ex.Message);
+                }
             }
         }
 

@@ -236,8 +236,8 @@ namespace JaldeMex.SoftwareUpdate
 
         private void OnLanguageChanged(object sender, EventArgs e)
         {
-            // the new language is stored right after the event: apply it afterwards
-            Dispatcher.BeginInvoke((Action)App.ApplyStoredLanguage);
+            // the new language is stored before the event
+            App.ApplyStoredLanguage();
         }
 
         private void OnStartOrStopCheckForUpdates(object sender, StartOrStopCheckForUpdatesEventArgs e)

@@ -19,7 +19,7 @@ public sealed class UpdateViewModelCollection : Collection<UpdateViewModel>
     {
         foreach (var item in updatesList)
         {
-            Items.Add(item);
+            Add(item);
         }
     }
 

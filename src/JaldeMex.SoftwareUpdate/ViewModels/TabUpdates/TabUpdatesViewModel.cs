@@ -275,8 +275,17 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         private static bool HasEnoughFreeSpace(DirectoryInfo location, System.Collections.Generic.IEnumerable<UpdateViewModel> updates)
         {
             long needed = updates.Sum(u => (long)u.UpdateInfo[0].DownloadSize);
-            long available = new DriveInfo(location.Root.FullName).AvailableFreeSpace;
-            return available >= needed;
+            try
+            {
+                long available = new DriveInfo(location.Root.FullName).AvailableFreeSpace;
+                return available >= needed;
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is IOException)
+            {
+                // a network share or a drive that isn't ready: the download itself tells whether it fits
+                Log.Warning(ex, "Unable to read the free space of " + location.FullName);
+                return true;
+            }
         }
 
         private void SetUpdates(UpdateViewModelCollection updates)

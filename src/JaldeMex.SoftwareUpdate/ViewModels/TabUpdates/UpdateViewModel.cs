@@ -425,8 +425,8 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                     {
                         file.Delete();
                     }
+                    directoryInfo.Delete();
                 }
-                directoryInfo.Delete();
 
                 ProgressBarValue = 0;
                 BytesReceived = 0;
@@ -714,6 +714,8 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             catch (Exception ex)
             {
                 Log.Error(ex, "Error in UpdateViewModel.Install_Executed. This should not happen");
+                UpdateInfo[0].DownloadProgress -= UpdateViewModel_InstallDownloadProgress;
+                ErrorReporter.ShowErrorMessageDialog(ex.Message);
             }
         }
 
@@ -746,10 +748,10 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         {
             if (UpdateInstallErrorMessage != null)
             {
-                Application.Current.Dispatcher.Invoke((Action) ShowErrorMessageDialogAndReload);
+                Application.Current?.Dispatcher.Invoke((Action) ShowErrorMessageDialogAndReload);
                 _isInstalling = false;
-                Application.Current.Dispatcher.Invoke((Action) CommandManager.InvalidateRequerySuggested);
-                Application.Current.Dispatcher.Invoke((Action) (() =>
+                Application.Current?.Dispatcher.Invoke((Action) CommandManager.InvalidateRequerySuggested);
+                Application.Current?.Dispatcher.Invoke((Action) (() =>
                 {
                     System.Windows.Input.Mouse.OverrideCursor = null;
                 }));
@@ -824,6 +826,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                     (UpdateInfo[0] as MultiPlatformUpdate).ThrottleCallback = 
                         ThrottleCallbackMethod;
                 }
+                UpdateInfo[0].DownloadProgress -= UpdateViewModel_DownloadProgress;
                 UpdateInfo[0].DownloadProgress += UpdateViewModel_DownloadProgress;
                 return UpdateInfo[0].StartDownload(JaldeMexUpdateDirPath, null, RegistryUtilities.GetProxyDescription(), false);
             }
@@ -1147,7 +1150,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 {
                     UpdateInstallErrorMessage = e.Exc;
                 }
-                Application.Current.Dispatcher.Invoke( () =>
+                Application.Current?.Dispatcher.Invoke( () =>
                 {
                     Mouse.OverrideCursor = null;
                 });

@@ -24,7 +24,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
 
             try
             {
-                Process.Start(new ProcessStartInfo { FileName = releaseNote, UseShellExecute = true });
+                Process.Start(new ProcessStartInfo { FileName = releaseNote, UseShellExecute = true })?.Dispose();
                 // read once: the panel doesn't come back after the next check
                 new ReleaseNotesSetting().ResetSetting();
                 return true;

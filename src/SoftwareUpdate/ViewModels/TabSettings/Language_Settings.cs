@@ -58,8 +58,8 @@ public sealed class LanguageSetting : RegistrySetting
 
         set
         {
-            RaiseLocalizationCultureChangedEvent();
             SettingsValue = value.LCID.ToString(CultureInfo.InvariantCulture);
+            RaiseLocalizationCultureChangedEvent();
         }
     }
 
