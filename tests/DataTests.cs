@@ -34,7 +34,7 @@ public sealed class DataTests : IDisposable
             File.Delete(file);
         }
 
-        new AutomaticCheckSetting().ResetSetting();
+        new ImprovementProgramSetting().ResetSetting();
         Global.SetSesuCyclesInSpeedupMode(false);
     }
 
@@ -72,7 +72,7 @@ public sealed class DataTests : IDisposable
             File.Delete(UploadFile);
         }
 
-        var improvementProgramme = new AutomaticCheckSetting { IsActivated = false };
+        var improvementProgramme = new ImprovementProgramSetting { IsActivated = false };
         Global.SetSesuCyclesInSpeedupMode(true);
         var collector = new DataCollector();
         collector.EnqueueRuntimeProfileValue(DataCollector.ImplicitDownloadError, "update-1: disk full");

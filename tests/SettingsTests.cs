@@ -54,7 +54,7 @@ public sealed class SettingsTests : IDisposable
         var period = Touch(new OneDayPeriodSetting());
         AssertResetsToDefault(period, "one day", () => Assert.Equal(TimeSpan.FromDays(1), period.Period));
 
-        var improvementProgram = Touch(new AutomaticCheckSetting());
+        var improvementProgram = Touch(new ImprovementProgramSetting());
         AssertResetsToDefault(improvementProgram, "maybe", () => Assert.True(improvementProgram.IsActivated));
 
         var language = Touch(new LanguageSetting());
@@ -95,7 +95,7 @@ public sealed class SettingsTests : IDisposable
     [Fact]
     public void ResetAutomaticDownload_IsOnLikeTheFirstStartDefault()
     {
-        var automaticDownload = Touch(new StartupCheckSetting());
+        var automaticDownload = Touch(new AutoDownloadSetting());
         automaticDownload.IsActivated = false;
 
         automaticDownload.ResetSetting();
@@ -109,23 +109,23 @@ public sealed class SettingsTests : IDisposable
         var stored = Touch(new DeletionActionSetting());
         foreach (var mode in new[] { KeepUpdatesMode.Delete, KeepUpdatesMode.Confirm, KeepUpdatesMode.Keep })
         {
-            var page = new DownloadSettingsViewModel2();
+            var page = new DownloadFolderSettingsViewModel();
             page.SelectedKeepUpdatesSetting = page.KeepUpdatesOptions.Single(o => o.GetAction() == mode);
 
             Assert.Equal(mode, stored.GetDeletionAction());
-            Assert.Equal(mode, new DownloadSettingsViewModel2().SelectedKeepUpdatesSetting.GetAction());
+            Assert.Equal(mode, new DownloadFolderSettingsViewModel().SelectedKeepUpdatesSetting.GetAction());
         }
 
         stored.SettingsValue = "shred";
-        Assert.Equal(KeepUpdatesMode.Keep, new DownloadSettingsViewModel2().SelectedKeepUpdatesSetting.GetAction());
+        Assert.Equal(KeepUpdatesMode.Keep, new DownloadFolderSettingsViewModel().SelectedKeepUpdatesSetting.GetAction());
     }
 
     [Fact]
     public void ImprovementProgramSwitch_IsStored()
     {
-        Touch(new AutomaticCheckSetting());
+        Touch(new ImprovementProgramSetting());
         new ImprovementProgramSettingsViewModel().IsCheckedImprovementProgram = false;
-        Assert.False(new AutomaticCheckSetting().IsActivated);
+        Assert.False(new ImprovementProgramSetting().IsActivated);
 
         new ImprovementProgramSettingsViewModel().IsCheckedImprovementProgram = true;
         Assert.True(new ImprovementProgramSettingsViewModel().IsCheckedImprovementProgram);

@@ -14,9 +14,9 @@ public sealed class DownloadSettingsViewModel : SettingsViewModelBase, JaldeMex.
         JaldeMex.SoftwareUpdate.UpdateManagerPersistent.GetMaxImplicitDownloadSizeCallback = new JaldeMex.SoftwareUpdate.UpdateManagerPersistent.GetMaxSize(GetMaxImplicitDownloadSize);
     }
 
-    private static readonly ActivationSetting forcedUpdateSetting = new ActivationSetting();
-    private static readonly StartupCheckSetting autoDownloadSetting = new StartupCheckSetting();
-    private static readonly ReminderSetting bigFilesSetting = new ReminderSetting();
+    private static readonly ForcedUpdateSetting forcedUpdateSetting = new ForcedUpdateSetting();
+    private static readonly AutoDownloadSetting autoDownloadSetting = new AutoDownloadSetting();
+    private static readonly BigFilesSetting bigFilesSetting = new BigFilesSetting();
     private static readonly LimitSetting limitSetting = new LimitSetting();
 
     public bool IsCheckedForcedUpdate {

@@ -16,7 +16,7 @@ namespace Presentation
         {
         }
 
-        private static readonly AutomaticCheckSetting ImprovementProgramSetting = new AutomaticCheckSetting();
+        private static readonly ImprovementProgramSetting ImprovementProgramSetting = new ImprovementProgramSetting();
 
         /// <summary>
         /// Gets or sets Flag of the single control of the panel

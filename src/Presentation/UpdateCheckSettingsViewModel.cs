@@ -121,7 +121,7 @@ namespace Presentation
 
         public event System.EventHandler SettingsChanged;
 
-        private UpdateScheduleEntry GetSelectedItem(PeriodSetting2 proposal)
+        private UpdateScheduleEntry GetSelectedItem(PeriodSetting proposal)
         {
             return this.SelectableValues.First(v => v.GetPeriod() == proposal.Period);
         }

@@ -96,7 +96,7 @@ namespace JaldeMex.SoftwareUpdate
 
         private static bool IsUploadActivated()
         {
-            var setting = new AutomaticCheckSetting();
+            var setting = new ImprovementProgramSetting();
             return setting.IsActivated;
         }
 
@@ -827,15 +827,15 @@ namespace JaldeMex.SoftwareUpdate
             return settingsBag is LanguageSettingsViewModel ||
                    settingsBag is UpdateCheckSettingsViewModel ||
                    settingsBag is DownloadSettingsViewModel ||
-                   settingsBag is DownloadSettingsViewModel2;
+                   settingsBag is DownloadFolderSettingsViewModel;
         }
 
         private static bool IsCollectedSetting(RegistrySetting setting)
         {
             var b = true;
             if (setting is DownloadLocationSetting ||
-                setting is ActivationSetting ||
-                setting is UpdateEnabledSetting)
+                setting is ForcedUpdateSetting ||
+                setting is ProxyAddressSetting)
             {
                 b = false;
             }

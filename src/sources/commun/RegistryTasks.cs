@@ -5,9 +5,9 @@ using JaldeMex.SoftwareUpdate;
 using JaldeMex.SoftwareUpdate.ViewModels.TabSettings;
 using Serilog;
 
-public sealed class SevenDayPeriodSetting : PeriodSetting2
+public sealed class SevenDayPeriodSetting : PeriodSetting
 {
-    public SevenDayPeriodSetting() : base(SettingKeys.SevenDayPeriodKey, new TimeSpan(7, 0, 0, 0)) { }
+    public SevenDayPeriodSetting() : base(SettingKeys.NewNormalUpdatePeriodKey, new TimeSpan(7, 0, 0, 0)) { }
 }
 
 public sealed class LastUpdateSetting : RegistrySetting
@@ -15,9 +15,9 @@ public sealed class LastUpdateSetting : RegistrySetting
     public LastUpdateSetting() : base(SettingKeys.LastUpdateKey, string.Empty) { }
 }
 
-public sealed class AutomaticCheckSetting : RegistrySetting
+public sealed class ImprovementProgramSetting : RegistrySetting
 {
-    public AutomaticCheckSetting() : base(SettingKeys.AutomaticCheckKey, StringTable.GetString746()) { }
+    public ImprovementProgramSetting() : base(SettingKeys.ImprovementProgramKey, StringTable.GetString746()) { }
 
     public bool IsActivated
     {
@@ -67,9 +67,9 @@ public sealed class DownloadLocationSetting : RegistrySetting
     }
 }
 
-public sealed class StartupCheckSetting : RegistrySetting
+public sealed class AutoDownloadSetting : RegistrySetting
 {
-    public StartupCheckSetting() : base(SettingKeys.StartupPromptKey, StringTable.GetString744()) { }
+    public AutoDownloadSetting() : base(SettingKeys.AutomaticDownloadKey, StringTable.GetString744()) { }
 
     public bool IsActivated
     {
@@ -104,9 +104,9 @@ public sealed class StartupCheckSetting : RegistrySetting
     }
 }
 
-public sealed class ReminderSetting : RegistrySetting
+public sealed class BigFilesSetting : RegistrySetting
 {
-    public ReminderSetting() : base(SettingKeys.ReminderKey, StringTable.GetString744()) { }
+    public BigFilesSetting() : base(SettingKeys.DownloadBigFilesAllowedKey, StringTable.GetString744()) { }
 
     public bool IsActivated
     {

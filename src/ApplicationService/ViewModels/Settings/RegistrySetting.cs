@@ -3,23 +3,23 @@ using JaldeMex.SoftwareUpdate;
 using JaldeMex.SoftwareUpdate.ViewModels.TabSettings;
 using Serilog;
 
-public sealed class UpdateEnabledSetting : RegistrySetting
+public sealed class ProxyAddressSetting : RegistrySetting
 {
-    public UpdateEnabledSetting() : base(SettingKeys.ProxyAddressKey, StringTable.GetString747())
+    public ProxyAddressSetting() : base(SettingKeys.ProxyAddressKey, StringTable.GetString747())
     {
     }
 }
 
-public sealed class UpdateChannelSetting : RegistrySetting
+public sealed class ProxyPortSetting : RegistrySetting
 {
-    public UpdateChannelSetting() : base(SettingKeys.ProxyPortKey, StringTable.GetString247())
+    public ProxyPortSetting() : base(SettingKeys.ProxyPortKey, StringTable.GetString247())
     {
     }
 }
 
-public sealed class DefaultRegistrySetting : RegistrySetting
+public sealed class ServerUrlSetting : RegistrySetting
 {
-    public DefaultRegistrySetting() : base(SettingKeys.ServerUrlKey, string.Empty)
+    public ServerUrlSetting() : base(SettingKeys.ServerUrlKey, string.Empty)
     {
     }
 }

@@ -88,7 +88,7 @@ namespace JaldeMex.SoftwareUpdate
         /// </summary>
         public static ProxyDescription GetProxyDescription()
         {
-            var host = new UpdateEnabledSetting().SettingsValue.Trim();
+            var host = new ProxyAddressSetting().SettingsValue.Trim();
             if (!ProxySettingsViewModel.ProxyEnabled.IsProxyEnabled || host.Length == 0)
             {
                 return new ProxyDescription(null, null);
@@ -96,7 +96,7 @@ namespace JaldeMex.SoftwareUpdate
 
             var address = new UriBuilder(host); // a host name or an http:// address
             int port;
-            if (int.TryParse(new UpdateChannelSetting().SettingsValue, NumberStyles.None, CultureInfo.InvariantCulture, out port))
+            if (int.TryParse(new ProxyPortSetting().SettingsValue, NumberStyles.None, CultureInfo.InvariantCulture, out port))
             {
                 address.Port = port;
             }

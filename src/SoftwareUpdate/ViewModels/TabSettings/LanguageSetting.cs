@@ -40,7 +40,7 @@ public sealed class LanguageSetting : RegistrySetting
     ///     initialisation of the RegistrySetting model which is used by this view model.
     /// </summary>
     public LanguageSetting() 
-        : base(SettingKeys.StartupCheckKey, new CultureInfo(defaultCultureName).LCID.ToString(CultureInfo.InvariantCulture))
+        : base(SettingKeys.LanguageKey, new CultureInfo(defaultCultureName).LCID.ToString(CultureInfo.InvariantCulture))
     {
     }
     /// <summary>

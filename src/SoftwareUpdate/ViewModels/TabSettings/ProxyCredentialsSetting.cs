@@ -9,7 +9,7 @@ public sealed class ProxyCredentialsSetting : RegistrySetting
     ///     Initializes a new instance of the <see cref="ProxyCredentialsSetting"/> class.
     /// </summary>
     public ProxyCredentialsSetting()
-        : base(SettingKeys.InstallModeKey, UI_Resources.Registry_Off)
+        : base(SettingKeys.ProxyCredentialsRequiredKey, UI_Resources.Registry_Off)
     {
     }
 

@@ -9,7 +9,7 @@ public sealed class ProxyEnabledSetting : RegistrySetting
     ///     Initializes a new instance of the <see cref="ProxyEnabledSetting"/> class.
     /// </summary>
     public ProxyEnabledSetting()
-        : base(SettingKeys.LastSeenKey, UI_Resources.Registry_Off)
+        : base(SettingKeys.ProxyEnabledKey, UI_Resources.Registry_Off)
     {
     }
 
@@ -55,8 +55,8 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabSettings
     /// </summary>
     public sealed class ProxySettingsViewModel : SettingsViewModelBase
     {
-        private static readonly UpdateEnabledSetting proxyAddressSetting = new UpdateEnabledSetting();
-        private static readonly UpdateChannelSetting proxyPortSetting = new UpdateChannelSetting();
+        private static readonly ProxyAddressSetting proxyAddressSetting = new ProxyAddressSetting();
+        private static readonly ProxyPortSetting proxyPortSetting = new ProxyPortSetting();
         private static readonly ProxyCredentialsSetting proxyCredentialsSetting = new ProxyCredentialsSetting();
 
         /// <summary>

@@ -23,7 +23,7 @@ public sealed class SettingsViewModel : NotifyBase
 
     private DownloadSettingsViewModel downloadBehaviour;
 
-    private DownloadSettingsViewModel2 downloadSettings;
+    private DownloadFolderSettingsViewModel downloadSettings;
 
     private ProxySettingsViewModel proxySettings;
 
@@ -47,7 +47,7 @@ public sealed class SettingsViewModel : NotifyBase
 
         NotificationSettings = new UpdateCheckSettingsViewModel();
         DownloadBehaviour = new DownloadSettingsViewModel();
-        DownloadSettings = new DownloadSettingsViewModel2();
+        DownloadSettings = new DownloadFolderSettingsViewModel();
         ProxySettings = new ProxySettingsViewModel();
 
         LanguageSettings = new LanguageSettingsViewModel();
@@ -130,7 +130,7 @@ public sealed class SettingsViewModel : NotifyBase
     /// <value>
     ///     The download settings.
     /// </value>
-    public DownloadSettingsViewModel2 DownloadSettings
+    public DownloadFolderSettingsViewModel DownloadSettings
     {
         get
         {
@@ -268,7 +268,7 @@ public sealed class SettingsViewModel : NotifyBase
     {
         foreach (SettingsViewModelBase settingsView in Settings)
         {
-            if (settingsView is DownloadSettingsViewModel2)
+            if (settingsView is DownloadFolderSettingsViewModel)
             {
                 CurrentSettingsView = settingsView;
                 return;

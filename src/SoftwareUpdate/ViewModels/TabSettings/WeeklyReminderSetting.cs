@@ -1,12 +1,12 @@
 using System;
 
-public sealed class WeeklyReminderSetting : PeriodSetting2
+public sealed class WeeklyReminderSetting : PeriodSetting
 {
     /// <summary>
     ///     Initializes a new instance of the <see cref="WeeklyReminderSetting"/> class with a period of one week.
     /// </summary>
     public WeeklyReminderSetting()
-        : base(SettingKeys.PeriodicCheckKey, new TimeSpan(7, 0, 0, 0))
+        : base(SettingKeys.AvailableCriticalUpdatePeriodKey, new TimeSpan(7, 0, 0, 0))
     {
     }
 }

@@ -17,9 +17,9 @@ public sealed class RetentionOption
     }
 }
 
-public sealed class OneDayPeriodSetting : PeriodSetting2
+public sealed class OneDayPeriodSetting : PeriodSetting
 {
-    public OneDayPeriodSetting() : base(SettingKeys.OneDayPeriodKey, new TimeSpan(1, 0, 0, 0)) { }
+    public OneDayPeriodSetting() : base(SettingKeys.NewCriticalUpdatePeriodKey, new TimeSpan(1, 0, 0, 0)) { }
 }
 
 public sealed class ReleaseNotesSetting : RegistrySetting
@@ -27,11 +27,11 @@ public sealed class ReleaseNotesSetting : RegistrySetting
     public ReleaseNotesSetting() : base(SettingKeys.ReleaseNotesKey, string.Empty) { }
 }
 
-public class PeriodSetting2 : RegistrySetting
+public class PeriodSetting : RegistrySetting
 {
     public string Acronym { get; set; }
     
-    public PeriodSetting2(string settingsName, TimeSpan defaultTimeSpan) : base(settingsName, defaultTimeSpan.TotalSeconds.ToString(CultureInfo.InvariantCulture)) { }
+    public PeriodSetting(string settingsName, TimeSpan defaultTimeSpan) : base(settingsName, defaultTimeSpan.TotalSeconds.ToString(CultureInfo.InvariantCulture)) { }
 
     public TimeSpan Period
     {

@@ -8,13 +8,13 @@ using Serilog;
 using System.Windows;
 
 
-public sealed class ActivationSetting : RegistrySetting
+public sealed class ForcedUpdateSetting : RegistrySetting
 {
     /// <summary>
-    ///     Initializes a new instance of the <see cref="ActivationSetting"/> class.
+    ///     Initializes a new instance of the <see cref="ForcedUpdateSetting"/> class.
     /// </summary>
-    public ActivationSetting() 
-        : base(SettingKeys.ReleaseChannelKey, UI_Resources.Registry_On)
+    public ForcedUpdateSetting() 
+        : base(SettingKeys.ForcedUpdatesKey, UI_Resources.Registry_On)
     {
     }
 

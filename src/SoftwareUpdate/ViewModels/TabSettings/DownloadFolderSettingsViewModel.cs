@@ -9,12 +9,12 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabSettings
     /// <summary>
     /// Settings view model for the download folder and what happens to installers after their installation.
     /// </summary>
-    public sealed class DownloadSettingsViewModel2 : SettingsViewModelBase
+    public sealed class DownloadFolderSettingsViewModel : SettingsViewModelBase
     {
         private static readonly DownloadLocationSetting downloadLocationSetting = new DownloadLocationSetting();
         private static readonly DeletionActionSetting deletionActionSetting = new DeletionActionSetting();
 
-        public DownloadSettingsViewModel2()
+        public DownloadFolderSettingsViewModel()
             : base("Download folder", new Collection<RegistrySetting> { downloadLocationSetting, deletionActionSetting })
         {
             this.KeepUpdatesOptions = new Collection<RetentionOption>
