@@ -39,7 +39,7 @@ namespace JaldeMex.SoftwareUpdate
         public const string InvalidSignature = "InvalidSignature";
         public const string UnexpectedPingError = "UnexpectedPingError";
 
-        public static DataCollector LastInstanciated;
+        public static DataCollector LastInstantiated;
 
         [DllImport("winbrand.dll", CharSet = CharSet.Unicode, SetLastError = true)]
         [DefaultDllImportSearchPaths(DllImportSearchPath.System32)]
@@ -71,12 +71,12 @@ namespace JaldeMex.SoftwareUpdate
                                         proxyDescription.ProxyCredential);
 
             // Update the instance fields
-            if (LastInstanciated != null)
+            if (LastInstantiated != null)
             {
                 Log.Error(StringTable.GetString3());
             }
 
-            LastInstanciated = this;
+            LastInstantiated = this;
 
             // Register for statistic upload events
             UpdateManagerStatistic.StatisticReadyToUpload += OnStatisticReadyToUpload;
@@ -96,8 +96,7 @@ namespace JaldeMex.SoftwareUpdate
 
         private static bool IsUploadActivated()
         {
-            var setting = new ImprovementProgramSetting();
-            return setting.IsActivated;
+            return new ImprovementProgramSetting().IsActivated;
         }
 
         /// <summary>
@@ -123,7 +122,7 @@ namespace JaldeMex.SoftwareUpdate
 
         public void CollectAndUploadHardwareData()
         {
-            CollectBase();
+            CollectProcessorInfo();
             CollectGraphicCardInfo();
             CollectScreenInfo();
             if (IsUploadActivated())
@@ -145,14 +144,14 @@ namespace JaldeMex.SoftwareUpdate
         {
             try
             {
-                using (ManagementObjectSearcher Bf = new ManagementObjectSearcher(StringTable.GetString10()))
-                using (ManagementObjectCollection results = Bf.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(StringTable.GetString10()))
+                using (ManagementObjectCollection results = searcher.Get())
                 foreach (ManagementBaseObject obj in results)
                 {
                     if (obj is ManagementObject mo) // only uses the first one found
                     {
-                        string GraphicCardVidMem = mo[StringTable.GetString12()].ToString();
-                        AddHardwareProfileValue(StringTable.GetString11(), GraphicCardVidMem);
+                        string graphicCardVideoMemory = mo[StringTable.GetString12()].ToString();
+                        AddHardwareProfileValue(StringTable.GetString11(), graphicCardVideoMemory);
                         break;
                     }
                 }
@@ -163,19 +162,19 @@ namespace JaldeMex.SoftwareUpdate
             }
         }
 
-        private void CollectBase()
+        private void CollectProcessorInfo()
         {
             try
             {
-                using (ManagementObjectSearcher Bf = new ManagementObjectSearcher(StringTable.GetString14()))
-                using (ManagementObjectCollection results = Bf.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(StringTable.GetString14()))
+                using (ManagementObjectCollection results = searcher.Get())
                 foreach (ManagementObject mo in results)
                 {
-                    string BaseModel = mo[StringTable.GetString16()].ToString();
-                    AddHardwareProfileValue(StringTable.GetString15(), BaseModel);
+                    string processorName = mo[StringTable.GetString16()].ToString();
+                    AddHardwareProfileValue(StringTable.GetString15(), processorName);
 
-                    string BaseSerialNumber = mo[StringTable.GetString18()].ToString();
-                    AddHardwareProfileValue(StringTable.GetString17(), BaseSerialNumber);
+                    string processorId = mo[StringTable.GetString18()].ToString();
+                    AddHardwareProfileValue(StringTable.GetString17(), processorId);
 
                     switch (Convert.ToInt32(mo[StringTable.GetString19()]))
                     {
@@ -221,7 +220,6 @@ namespace JaldeMex.SoftwareUpdate
         public void CollectAndUploadGeneralData()
         {
             string screenScaling;
-            string WindowsProductName;
             screenScaling = GetScreenScaling();
 
             if (!string.IsNullOrEmpty(screenScaling))
@@ -231,8 +229,7 @@ namespace JaldeMex.SoftwareUpdate
             
             AddGeneralProfileValue(StringTable.GetString31(), Environment.OSVersion.VersionString);
 
-            WindowsProductName = GetWindowsProductName();
-            AddGeneralProfileValue(StringTable.GetString32(), WindowsProductName);
+            AddGeneralProfileValue(StringTable.GetString32(), GetWindowsProductName());
             AddGeneralProfileValue(StringTable.GetString33(), RegistryUtilities.GetWindowsReleaseId());
             AddGeneralProfileValue(StringTable.GetString34(), Environment.Is64BitOperatingSystem.ToString(CultureInfo.InvariantCulture));
             AddGeneralProfileValue(StringTable.GetString35(), Environment.Version.ToString());
@@ -243,8 +240,8 @@ namespace JaldeMex.SoftwareUpdate
             AddGeneralProfileValue(StringTable.GetString40(), GetCountry());
             AddGeneralProfileValue(StringTable.GetString41(), GetKeyboardLanguage());
             AddGeneralProfileValue(StringTable.GetString42(), sesuDataCollector.IsVirtualMachine.ToString(CultureInfo.InvariantCulture));
-            string dp = sesuDataCollector.Profile.GetProfileDataValue(StringTable.GetString43(), StringTable.GetString44());
-            AddGeneralProfileValue(StringTable.GetString44(), AddDnsSuffixes(dp));
+            string dnsSuffixes = sesuDataCollector.Profile.GetProfileDataValue(StringTable.GetString43(), StringTable.GetString44());
+            AddGeneralProfileValue(StringTable.GetString44(), AddDnsSuffixes(dnsSuffixes));
             CollectDefaultApplicationInfo();
 
             AddGeneralProfileValue(StringTable.GetString45(), CheckIfUserIsInAdminGroup());
@@ -277,10 +274,10 @@ namespace JaldeMex.SoftwareUpdate
             try
             {
                 TimeSpan ts = TimeZoneInfo.Local.GetUtcOffset(new DateTime(2017, 1, 1));
-                double dByteOdometer = ts.TotalHours;
+                double utcOffsetHours = ts.TotalHours;
                 var numberFormat = new CultureInfo(StringTable.GetString50(), false).NumberFormat;
                 numberFormat.NumberDecimalDigits = 1;
-                value = dByteOdometer.ToString(StringTable.GetString51(), numberFormat);
+                value = utcOffsetHours.ToString(StringTable.GetString51(), numberFormat);
             }
             catch (Exception ex)
             {
@@ -294,20 +291,20 @@ namespace JaldeMex.SoftwareUpdate
         private static string GetScreenScaling()
         {
             string ret = string.Empty;
-            double nf = -1d;
+            double scalingFactor = -1d;
             try
             {
                 // ScreenScalingFactor can only be obtained from the UI thread
                 Application.Current.Dispatcher.Invoke(delegate
                 {
-                    nf = GetScalingFactor();
+                    scalingFactor = GetScalingFactor();
                 });
 
-                if (nf > 0)
+                if (scalingFactor > 0)
                 {
                     ret = Convert.ToString(
                         Convert.ToInt32(
-                            Math.Round(nf * 4, 0) / 0.04
+                            Math.Round(scalingFactor * 4, 0) / 0.04
                             ), CultureInfo.InvariantCulture);
                 }
             }
@@ -376,8 +373,8 @@ namespace JaldeMex.SoftwareUpdate
             try
             {
                 IntPtr foregroundWindowHandle = NativeMethods.GetForegroundWindowWrapper();
-                uint procid = NativeMethods.GetWindowThreadPRocessIdWrapper(foregroundWindowHandle, IntPtr.Zero);
-                IntPtr keyboardLayout = NativeMethods.GetKeyboardLayoutWrapper(procid);
+                uint threadId = NativeMethods.GetWindowThreadProcessIdWrapper(foregroundWindowHandle, IntPtr.Zero);
+                IntPtr keyboardLayout = NativeMethods.GetKeyboardLayoutWrapper(threadId);
 
                 // Keyboard language code are stored in the 16 low bits of the keyboard layout handler
                 // Reference: http://msdn.microsoft.com/en-us/library/windows/desktop/dd318693(v=vs.85).aspx
@@ -423,9 +420,8 @@ namespace JaldeMex.SoftwareUpdate
                     if (extensionPosition > 0)
                     {
                         // Remove arguments and/or quotes
-                        string finalPath = string.Empty;
                         int startIndex = filePath.StartsWith(StringTable.GetString62()) ? 1 : 0;
-                        finalPath = filePath.Substring(startIndex, extensionPosition + 4 - startIndex);
+                        string finalPath = filePath.Substring(startIndex, extensionPosition + 4 - startIndex);
 
                         fileName = Path.GetFileName(finalPath);
 
@@ -520,13 +516,13 @@ namespace JaldeMex.SoftwareUpdate
         {
             string res = resultPrefix + StringTable.GetString75();
 
-            PrincipalContext ca = null;
+            PrincipalContext context = null;
             try
             {
                 Domain.GetComputerDomain();          // trick to test if we're in domain
                 try
                 {
-                    ca = new PrincipalContext(ContextType.Domain);
+                    context = new PrincipalContext(ContextType.Domain);
                 }
                 catch (PrincipalServerDownException pse)
                 {
@@ -542,12 +538,12 @@ namespace JaldeMex.SoftwareUpdate
                 Log.Information(e, StringTable.GetString78());
             }
 
-            if (ca == null)
+            if (context == null)
             {
                 try
                 {
                     Log.Information(StringTable.GetString79());
-                    ca = new PrincipalContext(ContextType.Machine);
+                    context = new PrincipalContext(ContextType.Machine);
                 }
                 catch (Exception ex)
                 {
@@ -556,12 +552,12 @@ namespace JaldeMex.SoftwareUpdate
                 }
             }
 
-            if (ca != null)
+            if (context != null)
             {
-                UserPrincipal up = null;
+                UserPrincipal user = null;
                 try
                 {
-                    up = UserPrincipal.FindByIdentity(ca, userName);
+                    user = UserPrincipal.FindByIdentity(context, userName);
                 }
                 catch (Exception ex)
                 {
@@ -569,18 +565,18 @@ namespace JaldeMex.SoftwareUpdate
                     res = Truncate(resultPrefix + StringTable.GetString83() + ex.Message);
                 }
 
-                if (up != null)
+                if (user != null)
                 {
                     res = StringTable.GetString84();
-                    using (up)
-                    using (PrincipalSearchResult<Principal> groups = up.GetAuthorizationGroups())
-                    foreach (Principal pcp in groups)
+                    using (user)
+                    using (PrincipalSearchResult<Principal> groups = user.GetAuthorizationGroups())
+                    foreach (Principal group in groups)
                     {
-                        var sd = pcp.Sid;
-                        if (sd.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid) ||
-                            sd.IsWellKnown(WellKnownSidType.AccountDomainAdminsSid) ||
-                            sd.IsWellKnown(WellKnownSidType.AccountAdministratorSid) ||
-                            sd.IsWellKnown(WellKnownSidType.AccountEnterpriseAdminsSid))
+                        var sid = group.Sid;
+                        if (sid.IsWellKnown(WellKnownSidType.BuiltinAdministratorsSid) ||
+                            sid.IsWellKnown(WellKnownSidType.AccountDomainAdminsSid) ||
+                            sid.IsWellKnown(WellKnownSidType.AccountAdministratorSid) ||
+                            sid.IsWellKnown(WellKnownSidType.AccountEnterpriseAdminsSid))
                         {
                             res = StringTable.GetString85();
                             break;
@@ -589,7 +585,7 @@ namespace JaldeMex.SoftwareUpdate
                 }
             }
 
-            ca?.Dispose();
+            context?.Dispose();
             return res;
         }
 
@@ -744,14 +740,14 @@ namespace JaldeMex.SoftwareUpdate
 
         private static string Truncate(string text)
         {
-            string respuesta = text;
+            string result = text;
 
-            if (respuesta.Length > 410)
+            if (result.Length > 410)
             {
-                respuesta = respuesta.Substring(0, 400);
+                result = result.Substring(0, 400);
             }
 
-            return respuesta;
+            return result;
         }
 
         private void AddSettingsListValue(string name, List<string> values)
@@ -805,9 +801,9 @@ namespace JaldeMex.SoftwareUpdate
                 }
             }
 
-            var forDataCollectorSettingsValue = ProxySettingsViewModel.ProxyEnabled;
-            AddSesuSettingsValue(forDataCollectorSettingsValue.SettingsName, forDataCollectorSettingsValue.SettingsValue);
-            Log.Information(StringTable.GetString113(), forDataCollectorSettingsValue.SettingsName, forDataCollectorSettingsValue.SettingsValue);
+            var proxyEnabledSetting = ProxySettingsViewModel.ProxyEnabled;
+            AddSesuSettingsValue(proxyEnabledSetting.SettingsName, proxyEnabledSetting.SettingsValue);
+            Log.Information(StringTable.GetString113(), proxyEnabledSetting.SettingsName, proxyEnabledSetting.SettingsValue);
             try
             {
                 CollectDownloadLocationSettings();
@@ -832,49 +828,49 @@ namespace JaldeMex.SoftwareUpdate
 
         private static bool IsCollectedSetting(RegistrySetting setting)
         {
-            var b = true;
+            var isCollected = true;
             if (setting is DownloadLocationSetting ||
                 setting is ForcedUpdateSetting ||
                 setting is ProxyAddressSetting)
             {
-                b = false;
+                isCollected = false;
             }
 
-            return b;
+            return isCollected;
         }
 
         private void CollectDownloadLocationSettings()
         {
-            var ud = SettingsViewModel.GetInstance().DownloadSettings.DownloadLocation;
+            var downloadLocation = SettingsViewModel.GetInstance().DownloadSettings.DownloadLocation;
 
-            DriveInfo d = new DriveInfo(ud.FullName);
-            string driveType = d.DriveType.ToString();
+            DriveInfo drive = new DriveInfo(downloadLocation.FullName);
+            string driveType = drive.DriveType.ToString();
             AddSesuSettingsValue(StringTable.GetString114(), driveType);
 
-            bool bestDownloadFolderInUse = ud.FullName.Equals(DownloadLocationSetting.DefaultDownloadPath, StringComparison.OrdinalIgnoreCase);
-            AddSesuSettingsValue(StringTable.GetString115(), bestDownloadFolderInUse);
+            bool defaultDownloadFolderInUse = downloadLocation.FullName.Equals(DownloadLocationSetting.DefaultDownloadPath, StringComparison.OrdinalIgnoreCase);
+            AddSesuSettingsValue(StringTable.GetString115(), defaultDownloadFolderInUse);
 
             var systemDrive = Path.GetPathRoot(Environment.SystemDirectory);
-            bool onBackupSystemDrive = ud.Root.FullName.Equals(systemDrive, StringComparison.OrdinalIgnoreCase);
-            AddSesuSettingsValue(StringTable.GetString116(), onBackupSystemDrive);
+            bool onSystemDrive = downloadLocation.Root.FullName.Equals(systemDrive, StringComparison.OrdinalIgnoreCase);
+            AddSesuSettingsValue(StringTable.GetString116(), onSystemDrive);
 
-            var driveTotalSizeGigaBytes = d.TotalSize / (1024L * 1024L * 1024L);
+            var driveTotalSizeGigaBytes = drive.TotalSize / (1024L * 1024L * 1024L);
             AddSesuSettingsValue(StringTable.GetString117(), driveTotalSizeGigaBytes);
 
-            var driveFreeSpaceGigaBytes = d.TotalFreeSpace / (1024L * 1024L * 1024L);
+            var driveFreeSpaceGigaBytes = drive.TotalFreeSpace / (1024L * 1024L * 1024L);
             AddSesuSettingsValue(StringTable.GetString118(), driveFreeSpaceGigaBytes);
 
-            var balanceAvailableMegaBytesOnBackupWindowsDrive = DownloadSettingsViewModel.GetMaxImplicitDownloadSize();
-            if (balanceAvailableMegaBytesOnBackupWindowsDrive == long.MaxValue)
+            var maxImplicitDownloadSize = DownloadSettingsViewModel.GetMaxImplicitDownloadSize();
+            if (maxImplicitDownloadSize == long.MaxValue)
             {
-                balanceAvailableMegaBytesOnBackupWindowsDrive = 0;
+                maxImplicitDownloadSize = 0;
             }
             else
             {
                 // convert bytes to mega bytes
-                balanceAvailableMegaBytesOnBackupWindowsDrive = balanceAvailableMegaBytesOnBackupWindowsDrive / (1024 * 1024);
+                maxImplicitDownloadSize = maxImplicitDownloadSize / (1024 * 1024);
             }
-            AddSesuSettingsValue(StringTable.GetString119(), balanceAvailableMegaBytesOnBackupWindowsDrive);
+            AddSesuSettingsValue(StringTable.GetString119(), maxImplicitDownloadSize);
         }
         
         public void AddSesuSettingsValue(string profileName, object profileValue)
@@ -950,17 +946,17 @@ namespace JaldeMex.SoftwareUpdate
             try
             {
                 bool itemRead = false;
-                int queueItemsCount1 = runtimeQueue.Count;
+                int queueItemsCount = runtimeQueue.Count;
 
-                for (var index = 0; index < queueItemsCount1; index++)
+                for (var index = 0; index < queueItemsCount; index++)
                 {
-                    if (runtimeQueue.TryDequeue(out RuntimeProfileEntry tuple))
+                    if (runtimeQueue.TryDequeue(out RuntimeProfileEntry entry))
                     {
-                        Log.Information(StringTable.GetString123(), tuple.Name, tuple.Value);
-                        sesuDataCollector.Profile.CreateProfileData(StringTable.GetString124(), tuple.Name, tuple.Value);
-                        SetLastValueReadFromRuntimeQueue(tuple.Value);
+                        Log.Information(StringTable.GetString123(), entry.Name, entry.Value);
+                        sesuDataCollector.Profile.CreateProfileData(StringTable.GetString124(), entry.Name, entry.Value);
+                        SetLastValueReadFromRuntimeQueue(entry.Value);
                         NumItemsReadFromRuntimeQueue = NumItemsReadFromRuntimeQueue + 1;
-                        if (!string.IsNullOrEmpty(tuple.Name) && tuple.Name.Equals(StringTable.GetString125()))
+                        if (!string.IsNullOrEmpty(entry.Name) && entry.Name.Equals(StringTable.GetString125()))
                         {
                             NumImplicitDownloadErrorsReadFromRuntimeQueue = NumImplicitDownloadErrorsReadFromRuntimeQueue + 1;
                         }
@@ -973,7 +969,7 @@ namespace JaldeMex.SoftwareUpdate
                 {
                     if (IsUploadActivated())
                     {
-                        Log.Information(StringTable.GetString126() + queueItemsCount1.ToString() + StringTable.GetString127() + uploadRetryPending.ToString());
+                        Log.Information(StringTable.GetString126() + queueItemsCount.ToString() + StringTable.GetString127() + uploadRetryPending.ToString());
                         sesuDataCollector.Profile.UploadProfileData(false);
                         uploadRetryPending = false;
                     }

@@ -82,7 +82,7 @@ namespace JaldeMex.SoftwareUpdate
         /// <summary>
         /// The id of the thread that created the window (processId receives the process id when it is not IntPtr.Zero).
         /// </summary>
-        internal static uint GetWindowThreadPRocessIdWrapper(IntPtr hWnd, IntPtr processId)
+        internal static uint GetWindowThreadProcessIdWrapper(IntPtr hWnd, IntPtr processId)
         {
             return GetWindowThreadProcessId(hWnd, processId);
         }

@@ -200,7 +200,7 @@ namespace JaldeMex.SoftwareUpdate
                 else if (isImplicit && !UpdateManagerPersistent.IsDownloadPausedOrCanceled(update))
                 {
                     UpdateManagerPersistent.AddImplicitDownloadError(update);
-                    DataCollector.LastInstanciated?.EnqueueRuntimeProfileValue(DataCollector.ImplicitDownloadError, update.Id + ": " + update.ErrorsDuringLastDownload);
+                    DataCollector.LastInstantiated?.EnqueueRuntimeProfileValue(DataCollector.ImplicitDownloadError, update.Id + ": " + update.ErrorsDuringLastDownload);
                 }
             }
             catch (Exception ex)
@@ -209,7 +209,7 @@ namespace JaldeMex.SoftwareUpdate
                 if (isImplicit)
                 {
                     UpdateManagerPersistent.AddImplicitDownloadError(update);
-                    DataCollector.LastInstanciated?.EnqueueRuntimeProfileValue(DataCollector.ImplicitDownloadError, update.Id + ": " + ex.Message);
+                    DataCollector.LastInstantiated?.EnqueueRuntimeProfileValue(DataCollector.ImplicitDownloadError, update.Id + ": " + ex.Message);
                 }
             }
         }

@@ -901,9 +901,9 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             
             const string m3FixErrorMsg = "Download method exited with increased events counter";
             var lastDownloadError = UpdateInfo[0].ErrorsDuringLastDownload;
-            if (lastDownloadError != null && lastDownloadError.Contains(m3FixErrorMsg) && DataCollector.LastInstanciated != null)
+            if (lastDownloadError != null && lastDownloadError.Contains(m3FixErrorMsg) && DataCollector.LastInstantiated != null)
             {
-                DataCollector.LastInstanciated.EnqueueRuntimeProfileValue("SW_DownloadProgressEventsFixedViaDownloadRestartCount", 
+                DataCollector.LastInstantiated.EnqueueRuntimeProfileValue("SW_DownloadProgressEventsFixedViaDownloadRestartCount", 
                     lastDownloadError + UpdateInfo[0].Title);
             }
         }
