@@ -142,14 +142,14 @@ public sealed class DownloadSettingsViewModel : SettingsViewModelBase, JaldeMex.
         this.RaisePropertyChanged(App.Strings.StringTable.GetString739());
     }
 
-    public static bool IsBigFilesAllowed() {
+    public static bool IsDownloadSizeLimited() {
         return (bigFilesSetting.SettingsValue == App.Strings.StringTable.GetString743());
     }
 
     public static long GetMaxImplicitDownloadSize() {
         long maxSize = long.MaxValue;
         long limitInMegabytes;
-        if ((IsBigFilesAllowed() && (long.TryParse(limitSetting.SettingsValue, out limitInMegabytes) && (limitInMegabytes > 0)))) {
+        if ((IsDownloadSizeLimited() && (long.TryParse(limitSetting.SettingsValue, out limitInMegabytes) && (limitInMegabytes > 0)))) {
             maxSize = (limitInMegabytes * 1024) * 1024;
         }
         return maxSize;

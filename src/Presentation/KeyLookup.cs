@@ -4,7 +4,7 @@ namespace Presentation {
 /// Gives the base name of the embedded resources of ResourceStrings.
 /// </summary>
 internal static class KeyLookup {
-    internal static string je(int key) {
+    internal static string GetResourceBaseName(int key) {
         return "JaldeMex.SoftwareUpdate.Presentation.ResourceStrings";
     }
 }

@@ -20,12 +20,12 @@ namespace Presentation
         /// <summary>
         /// Gets command to open log file folder
         /// </summary>
-        public ICommand OpenLogFileFolder => new JaldeMex.SoftwareUpdate.RelayCommand(OpenLogFileFolder2);
+        public ICommand OpenLogFileFolder => new JaldeMex.SoftwareUpdate.RelayCommand(OpenLogFolder);
 
         /// <summary>
         /// Opens the log file folder below the common application data folder
         /// </summary>
-        private void OpenLogFileFolder2()
+        private void OpenLogFolder()
         {
             try
             {

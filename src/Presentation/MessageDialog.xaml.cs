@@ -16,117 +16,117 @@ namespace Presentation
                 this.secondaryButton.Visibility = System.Windows.Visibility.Collapsed;
         }
 
-        private bool mFlag;
+        private bool result;
 
         /// <summary>
         /// Gets or sets the result of the dialog
         /// </summary>
-        private bool Flag
+        private bool Result
         {
             get
             {
-                return this.mFlag;
+                return this.result;
             }
 
             set
             {
-                this.mFlag = value;
-                this.DialogResult = this.Flag;
+                this.result = value;
+                this.DialogResult = this.Result;
             }
         }
 
-        private string Line1V;
+        private string headerText;
 
         /// <summary>
         /// Gets or sets the header text
         /// </summary>
-        private string Line1
+        private string HeaderText
         {
             get
             {
-                return this.Line1V;
+                return this.headerText;
             }
 
             set
             {
-                this.Line1V = value;
+                this.headerText = value;
 
-                if (!System.String.IsNullOrEmpty(this.Line1V)) // If there is a string
+                if (!System.String.IsNullOrEmpty(this.headerText)) // If there is a string
                 {
                     this.headerTextBlock.Visibility = System.Windows.Visibility.Visible; // diplay the textbox
-                    this.headerTextBlock.Text = this.Line1; // give the string to the box
+                    this.headerTextBlock.Text = this.HeaderText; // give the string to the box
                 }
             }
         }
 
-        private string Line2V;
+        private string detailText;
 
         /// <summary>
         /// Gets or sets the detail text
         /// </summary>
-        private string Line2
+        private string DetailText
         {
             get
             {
-                return this.Line2V;
+                return this.detailText;
             }
 
             set
             {
-                this.Line2V = value;
+                this.detailText = value;
 
-                if (!System.String.IsNullOrEmpty(this.Line2V)) // If there is a string
+                if (!System.String.IsNullOrEmpty(this.detailText)) // If there is a string
                 {
                     this.detailTextBlock.Visibility = System.Windows.Visibility.Visible; // diplay the textbox
-                    this.detailTextBlock.Text = this.Line2; // give the string to the box
+                    this.detailTextBlock.Text = this.DetailText; // give the string to the box
                 }
             }
         }
 
-        private string Btn1V;
+        private string primaryButtonText;
 
         /// <summary>
         /// Gets or sets the primary button text
         /// </summary>
-        private string Btn1
+        private string PrimaryButtonText
         {
             get
             {
-                return this.Btn1V;
+                return this.primaryButtonText;
             }
 
             set
             {
-                this.Btn1V = value;
+                this.primaryButtonText = value;
 
-                if (!System.String.IsNullOrEmpty(this.Btn1V)) // If there is a string
+                if (!System.String.IsNullOrEmpty(this.primaryButtonText)) // If there is a string
                 {
                     this.primaryButton.Visibility = System.Windows.Visibility.Visible; // diplay the button
-                    this.primaryButton.Content = this.Btn1; // give the string to the button
+                    this.primaryButton.Content = this.PrimaryButtonText; // give the string to the button
                 }
             }
         }
 
-        private string Btn2V;
+        private string secondaryButtonText;
 
         /// <summary>
         /// Gets or sets the secondary button text
         /// </summary>
-        private string Btn2
+        private string SecondaryButtonText
         {
             get
             {
-                return this.Btn2V;
+                return this.secondaryButtonText;
             }
 
             set
             {
-                this.Btn2V = value;
+                this.secondaryButtonText = value;
 
-                if (!System.String.IsNullOrEmpty(this.Btn2V)) // If there is a string
+                if (!System.String.IsNullOrEmpty(this.secondaryButtonText)) // If there is a string
                 {
                     this.secondaryButton.Visibility = System.Windows.Visibility.Visible; // diplay the button
-                    this.secondaryButton.Content = this.Btn2; // give the string to the button
+                    this.secondaryButton.Content = this.SecondaryButtonText; // give the string to the button
                 }
             }
         }
@@ -139,13 +139,13 @@ namespace Presentation
         /// </returns>
         public static bool ShowInfoDialog()
         {
-            MessageDialog Confirm = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
-            Confirm.Line1 = ResourceStrings.LocalizedMessage220();
-            Confirm.Line2 = System.String.Format(ResourceStrings.LocalizedMessage221(), ResourceStrings.LocalizedMessage062);
-            Confirm.Btn1 = ResourceStrings.LocalizedMessage045();
-            Confirm.Btn2 = ResourceStrings.LocalizedMessage023;
-            Confirm.ShowDialog();
-            return Confirm.Flag;
+            MessageDialog dialog = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
+            dialog.HeaderText = ResourceStrings.LocalizedMessage220();
+            dialog.DetailText = System.String.Format(ResourceStrings.LocalizedMessage221(), ResourceStrings.LocalizedMessage062);
+            dialog.PrimaryButtonText = ResourceStrings.LocalizedMessage045();
+            dialog.SecondaryButtonText = ResourceStrings.LocalizedMessage023;
+            dialog.ShowDialog();
+            return dialog.Result;
         }
 
         /// <summary>
@@ -156,13 +156,13 @@ namespace Presentation
         /// </returns>
         public static bool ShowConfirmDialog()
         {
-            MessageDialog Confirm = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
-             Confirm.Line1 = ResourceStrings.LocalizedMessage219();
-             Confirm.Line2 = ResourceStrings.LocalizedMessage218();
-             Confirm.Btn1 = ResourceStrings.LocalizedMessage071;
-             Confirm.Btn2 = ResourceStrings.LocalizedMessage038;
-             Confirm.ShowDialog();
-            return Confirm.Flag;
+            MessageDialog dialog = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
+             dialog.HeaderText = ResourceStrings.LocalizedMessage219();
+             dialog.DetailText = ResourceStrings.LocalizedMessage218();
+             dialog.PrimaryButtonText = ResourceStrings.LocalizedMessage071;
+             dialog.SecondaryButtonText = ResourceStrings.LocalizedMessage038;
+             dialog.ShowDialog();
+            return dialog.Result;
         }
 
         /// <summary>
@@ -173,13 +173,13 @@ namespace Presentation
         /// </returns>
         public static bool ShowWarningDialog()
         {
-            MessageDialog Confirm = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
-             Confirm.Line1 = ResourceStrings.LocalizedMessage163();
-             Confirm.Line2 = ResourceStrings.LocalizedMessage164() + App.Strings.StringTable.GetString184() + ResourceStrings.LocalizedMessage141 + App.Strings.StringTable.GetString184() + ResourceStrings.LocalizedMessage166;
-             Confirm.Btn1 = ResourceStrings.LocalizedMessage058;
-             Confirm.Btn2 = ResourceStrings.LocalizedMessage023;
-             Confirm.ShowDialog();
-            return Confirm.Flag;
+            MessageDialog dialog = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
+             dialog.HeaderText = ResourceStrings.LocalizedMessage163();
+             dialog.DetailText = ResourceStrings.LocalizedMessage164() + App.Strings.StringTable.GetString184() + ResourceStrings.LocalizedMessage141 + App.Strings.StringTable.GetString184() + ResourceStrings.LocalizedMessage166;
+             dialog.PrimaryButtonText = ResourceStrings.LocalizedMessage058;
+             dialog.SecondaryButtonText = ResourceStrings.LocalizedMessage023;
+             dialog.ShowDialog();
+            return dialog.Result;
         }
 
         /// <summary>
@@ -190,13 +190,13 @@ namespace Presentation
         /// </returns>
         public static bool ShowErrorDialog()
         {
-            MessageDialog Confirm = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
-             Confirm.Line1 = ResourceStrings.LocalizedMessage180();
-             Confirm.Line2 = ResourceStrings.LocalizedMessage181();
-             Confirm.Btn1 = ResourceStrings.LocalizedMessage071;
-             Confirm.Btn2 = ResourceStrings.LocalizedMessage038;
-             Confirm.ShowDialog();
-            return Confirm.Flag;
+            MessageDialog dialog = new MessageDialog { Owner = JaldeMex.SoftwareUpdate.MainWindow.Instance };
+             dialog.HeaderText = ResourceStrings.LocalizedMessage180();
+             dialog.DetailText = ResourceStrings.LocalizedMessage181();
+             dialog.PrimaryButtonText = ResourceStrings.LocalizedMessage071;
+             dialog.SecondaryButtonText = ResourceStrings.LocalizedMessage038;
+             dialog.ShowDialog();
+            return dialog.Result;
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace Presentation
         /// <param name="e"> Event argument </param>
         private void OnSecondaryButtonClick(object sender, RoutedEventArgs e)
         {
-            this.Flag = false;
+            this.Result = false;
            this.Close();
         }
 
@@ -217,7 +217,7 @@ namespace Presentation
         /// <param name="e"> Event argument </param>
         private void OnPrimaryButtonClick(object sender, RoutedEventArgs e)
         {
-            this.Flag = true;
+            this.Result = true;
             this.Close();
         }
     }

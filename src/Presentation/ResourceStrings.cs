@@ -12,7 +12,7 @@ public sealed class ResourceStrings {
 
     public static System.Resources.ResourceManager GetResourceManager() {
         if ((resourceManager == null)) {
-            resourceManager = new System.Resources.ResourceManager(KeyLookup.je(1915286685), typeof(Presentation.ResourceStrings).Assembly);
+            resourceManager = new System.Resources.ResourceManager(KeyLookup.GetResourceBaseName(1915286685), typeof(Presentation.ResourceStrings).Assembly);
         }
         return resourceManager;
     }

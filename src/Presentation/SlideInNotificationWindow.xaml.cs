@@ -31,9 +31,9 @@ namespace Presentation
 
             PopupViewModel.GetInstance().FrameContentStartMargin = new Thickness(this.Width, 0d, 0d, 0d);
 
-            Storyboard sb2 = this.ContentHost.FindResource(StringTable.GetString526()) as Storyboard;
-            Storyboard.SetTarget(sb2, this.ContentHost);
-            sb2.Begin();
+            Storyboard slideIn = this.ContentHost.FindResource(StringTable.GetString526()) as Storyboard;
+            Storyboard.SetTarget(slideIn, this.ContentHost);
+            slideIn.Begin();
         }
     }
 }

@@ -121,9 +121,9 @@ namespace Presentation
 
         public event System.EventHandler SettingsChanged;
 
-        private UpdateScheduleEntry GetSelectedItem(PeriodSetting proposal)
+        private UpdateScheduleEntry GetSelectedItem(PeriodSetting setting)
         {
-            return this.SelectableValues.First(v => v.GetPeriod() == proposal.Period);
+            return this.SelectableValues.First(v => v.GetPeriod() == setting.Period);
         }
 
         public override void LoadSettings()
