@@ -38,7 +38,7 @@ public static class SESU_Resources
 
     public const string SESU_SettingsViewModel_CategoryListboxEnable = "CategoryListboxEnable";
 
-    public const string SESU_SettingsViewModel_VisibilityDownloadSettingsDisabledTextbox = "VisibilityOfSettingsDisabledTextbox";
+    public const string SESU_SettingsViewModel_VisibilityOfSettingsDisabledTextbox = "VisibilityOfSettingsDisabledTextbox";
 
     #endregion
 

@@ -44,7 +44,7 @@ public static class TrayIconManager
     /// <summary>
     ///     Context menu for Tray Icon with New Criticals.
     /// </summary>
-    private static readonly ContextMenu trayIconContexMenuNewCriticals;
+    private static readonly ContextMenu trayIconContextMenuNewCriticals;
 
     /// <summary>
     ///     Context menu for Tray Icon with New Updates.
@@ -59,7 +59,7 @@ public static class TrayIconManager
     /// <summary>
     ///     The referenced form to be shown when taking from Tray
     /// </summary>
-    private static ISesuMainWindow parentForm;
+    private static ISesuMainWindow mainWindow;
 
     #endregion Fields
 
@@ -73,23 +73,23 @@ public static class TrayIconManager
         TrayIcon.MouseLeftButtonUp += OnTrayIcon_MouseLeftButtonUp;
 
         // Context menu for critical updates available
-        trayIconContexMenuNewCriticals = new ContextMenu();
+        trayIconContextMenuNewCriticals = new ContextMenu();
         MenuItem trayIconMenuItem_Shortcut = new MenuItem()
         {
             Header = ResourceStrings.LocalizedMessage175()
         };
         trayIconMenuItem_Shortcut.Click += OnTrayIconCmOpen_Click;
-        trayIconContexMenuNewCriticals.Items.Add(trayIconMenuItem_Shortcut);
+        trayIconContextMenuNewCriticals.Items.Add(trayIconMenuItem_Shortcut);
         trayIconMenuItem_Shortcut = new MenuItem()
         {
             Header = ResourceStrings.LocalizedMessage178(),
             FontWeight = FontWeights.Bold
         };
-        trayIconMenuItem_Shortcut.Click += OnTrayIcon_menuItem_DoubleClick;
-        trayIconContexMenuNewCriticals.Items.Add(trayIconMenuItem_Shortcut);
+        trayIconMenuItem_Shortcut.Click += OnTrayMenuShowUpdatesClick;
+        trayIconContextMenuNewCriticals.Items.Add(trayIconMenuItem_Shortcut);
 
         //Context menu for new updates available
-        trayIconContextMenuNewUpdatesAvailable = trayIconContexMenuNewCriticals;
+        trayIconContextMenuNewUpdatesAvailable = trayIconContextMenuNewCriticals;
 
         // Context menu when no new updates are available
         trayIconContextMenuNoNewUpdates = new ContextMenu();
@@ -104,7 +104,7 @@ public static class TrayIconManager
             Header = ResourceStrings.LocalizedMessage074(),
             FontWeight = FontWeights.Bold
         };
-        trayIconMenuItem_Shortcut.Click += OnTrayIcon_menuItem_checkupdate_DoubleClick;
+        trayIconMenuItem_Shortcut.Click += OnTrayMenuCheckForUpdatesClick;
         trayIconContextMenuNoNewUpdates.Items.Add(trayIconMenuItem_Shortcut);
 
         try
@@ -129,21 +129,21 @@ public static class TrayIconManager
     }
 
     /// <summary>
-    /// Gets the referenced form.
+    /// Gets the main window.
     /// </summary>
     /// <returns></returns>
     public static ISesuMainWindow GetMainWindow()
     {
-        return parentForm;
+        return mainWindow;
     }
 
     /// <summary>
-    /// Sets the referenced form.
+    /// Sets the main window.
     /// </summary>
-    /// <param name="referencedForm">The referenced form.</param>
-    public static void SetMainWindow(ISesuMainWindow referencedForm)
+    /// <param name="window">The main window.</param>
+    public static void SetMainWindow(ISesuMainWindow window)
     {
-        parentForm = referencedForm;
+        mainWindow = window;
     }
 
     /// <summary>
@@ -198,7 +198,7 @@ public static class TrayIconManager
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
-    private static void OnTrayIcon_menuItem_DoubleClick(object sender, RoutedEventArgs e)
+    private static void OnTrayMenuShowUpdatesClick(object sender, RoutedEventArgs e)
     {
         OnTrayIcon_MouseLeftButtonUp(sender, null);
     }
@@ -208,7 +208,7 @@ public static class TrayIconManager
     /// </summary>
     /// <param name="sender">The sender.</param>
     /// <param name="e">The <see cref="System.Windows.RoutedEventArgs"/> instance containing the event data.</param>
-    private static void OnTrayIcon_menuItem_checkupdate_DoubleClick(object sender, RoutedEventArgs e)
+    private static void OnTrayMenuCheckForUpdatesClick(object sender, RoutedEventArgs e)
     {
         OnTrayIcon_MouseLeftButtonUp(sender, null);
     }
@@ -268,7 +268,7 @@ public static class TrayIconManager
                     tooltipText = tooltipText.Substring(0, 63);
                 }
                 TrayIcon.Text = tooltipText;
-                TrayIcon.ContextMenu = trayIconContexMenuNewCriticals;
+                TrayIcon.ContextMenu = trayIconContextMenuNewCriticals;
             }
             else if (UpdateManager.AvailableUpdates.Count > 0)
             {
@@ -279,7 +279,7 @@ public static class TrayIconManager
                     tooltipText = tooltipText.Substring(0, 63);
                 }
                 TrayIcon.Text = tooltipText;
-                TrayIcon.ContextMenu = trayIconContexMenuNewCriticals;
+                TrayIcon.ContextMenu = trayIconContextMenuNewCriticals;
             }
             else if (UpdateManager.LastCheckForUpdatesResult != CheckForUpdatesResult.NotDoneFailed)
             {

@@ -469,7 +469,7 @@ namespace JaldeMex.SoftwareUpdate
         /// </summary>
         private static void TellUser(InformOnUpdateKind kinds)
         {
-            System.Windows.Application.Current?.Dispatcher.Invoke((Action)(() => PopupManager.GetInstance().ShowPopupsForKind(kinds, true)));
+            System.Windows.Application.Current?.Dispatcher.Invoke(() => PopupManager.GetInstance().ShowPopupsForKind(kinds, true));
         }
 
         #endregion

@@ -161,7 +161,7 @@ namespace JaldeMex.SoftwareUpdate
         {
             ShowWindow(true, false);
             TabSettingsTabItem.IsSelected = true;
-            SettingsViewModel.GetInstance().SelectLanguageSettings();
+            SettingsViewModel.GetInstance().SelectAboutPage();
         }
 
         #endregion

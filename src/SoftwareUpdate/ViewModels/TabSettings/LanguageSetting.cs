@@ -53,7 +53,7 @@ public sealed class LanguageSetting : RegistrySetting
     {
         get
         {
-            return new CultureInfo(GetValidatedLocalizationCulturetLcid());
+            return new CultureInfo(GetValidatedLocalizationCultureLcid());
         }
 
         set
@@ -95,7 +95,7 @@ public sealed class LanguageSetting : RegistrySetting
     /// settings are reset and the LCID of the default culture is returned.
     /// </summary>
     /// <returns></returns>
-    private int GetValidatedLocalizationCulturetLcid()
+    private int GetValidatedLocalizationCultureLcid()
     {
         int validatedCultureLcid;
 
@@ -107,7 +107,7 @@ public sealed class LanguageSetting : RegistrySetting
         {
             // If the registry contains invalid values then reset the registry to default values. 
             ResetSetting();
-            validatedCultureLcid = GetValidatedLocalizationCulturetLcid();
+            validatedCultureLcid = GetValidatedLocalizationCultureLcid();
         }
 
         // If the value from registry when converted cannot be found in the supported cultures list then
@@ -115,7 +115,7 @@ public sealed class LanguageSetting : RegistrySetting
         if (!IsValidCulture(validatedCultureLcid))
         {
             ResetSetting();
-            validatedCultureLcid = GetValidatedLocalizationCulturetLcid();
+            validatedCultureLcid = GetValidatedLocalizationCultureLcid();
 
         }
         return validatedCultureLcid;

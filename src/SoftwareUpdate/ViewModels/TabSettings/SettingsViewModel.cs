@@ -41,7 +41,7 @@ public sealed class SettingsViewModel : NotifyBase
     private SettingsViewModel()
     {
         DownloadManager.GFA_DownloadSucceededEvent += DisableResetSettingsOption;
-        DownloadManager.GFA_ResumeDownloadEvent += EnableSetAllSettingsOption;
+        DownloadManager.GFA_ResumeDownloadEvent += EnableResetSettingsOption;
 
         enableResetAllSettings = true;
 
@@ -227,7 +227,7 @@ public sealed class SettingsViewModel : NotifyBase
         set
         {
             currentSettingsView = value;
-            if ((object)currentSettingsView == LanguageSettings)
+            if (currentSettingsView == LanguageSettings)
             {
                 LanguageSettings.SelectedCulture = LanguageSettings.CultureFromRegistry;
                 LanguageSettings.RestartButtonEnabled = false;
@@ -252,7 +252,7 @@ public sealed class SettingsViewModel : NotifyBase
             RaisePropertyChanged(SESU_Resources.SESU_SettingsViewModel_ResetAllSettingsEnabled);
         }
     }
-    public void SelectLanguageSettings()
+    public void SelectAboutPage()
     {
         foreach (SettingsViewModelBase settingsView in Settings)
         {
@@ -326,7 +326,7 @@ public sealed class SettingsViewModel : NotifyBase
     /// Listen for the event of the download manger and enable the reset
     /// Settings option.
     /// </summary>
-    private void EnableSetAllSettingsOption(object sender, EventArgs e)
+    private void EnableResetSettingsOption(object sender, EventArgs e)
     {
         ResetAllSettingsEnabled = true;
     }
@@ -360,7 +360,7 @@ public sealed class SettingsViewModel : NotifyBase
         set
         {
             visibilityOfSettingsDisabledTextBox = value;
-            RaisePropertyChanged(SESU_Resources.SESU_SettingsViewModel_VisibilityDownloadSettingsDisabledTextbox);
+            RaisePropertyChanged(SESU_Resources.SESU_SettingsViewModel_VisibilityOfSettingsDisabledTextbox);
         }
     }
 }
