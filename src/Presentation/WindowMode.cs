@@ -1,7 +1,7 @@
 namespace Presentation
 {
     /// <summary>
-    /// The modes of MessageWindow (also known as UpdateDialogType).
+    /// The modes of MessageWindow.
     /// </summary>
     public enum WindowMode
     {

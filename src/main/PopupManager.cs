@@ -13,10 +13,10 @@ public sealed class PopupManager
 
     private SlideInNotificationWindow m_updatePopupWindow;
     private ISesuUpdate m_singleSesuUpdateReadyForInstall;
-    private ReadOnlyCollection<ISesuUpdate> m_allSesuUpdateReadyForInstall;
-    private List<ISesuUpdate> m_mandatoryForInstallUpdates = new List<ISesuUpdate>();
-    private List<ISesuUpdate> m_notInformedUpdates = new List<ISesuUpdate>();
-    private List<ISesuUpdate> m_updatesWithDownloadInProgress = new List<ISesuUpdate>();
+    private ReadOnlyCollection<ISesuUpdate> m_currentUpdates;
+    private List<ISesuUpdate> m_newCriticalUpdates = new List<ISesuUpdate>();
+    private List<ISesuUpdate> m_availableCriticalUpdates = new List<ISesuUpdate>();
+    private List<ISesuUpdate> m_newNormalUpdates = new List<ISesuUpdate>();
     #endregion
 
     //-----------------------------------------------------------------
@@ -36,7 +36,7 @@ public sealed class PopupManager
 
     #region Public
 
-    public void ShowCheckingPopup()
+    public void ShowCheckFailedPopup()
     {
         var popup = new SettingsPageView();
         popup.DataContext = PopupViewModel.GetInstance();
@@ -56,38 +56,38 @@ public sealed class PopupManager
         {
             var win = new ContentPanel();
             PopupViewModel.GetInstance().UpdateTitleForNextPopup = sesuUpdate.Title;
-            SetAllSesuUpdateReadyForInstall(new List<ISesuUpdate> { sesuUpdate }.AsReadOnly());
+            SetCurrentUpdates(new List<ISesuUpdate> { sesuUpdate }.AsReadOnly());
             win.DataContext = PopupViewModel.GetInstance();
             ShowUserControlInPopup(win);
         }
     }
 
-    public void ShowPopupsForKind(InformOnUpdateKind informOnUpdateKind, bool isAloneWindowCodeBehind)
+    public void ShowPopupsForKind(InformOnUpdateKind informOnUpdateKind, bool onlyDownloaded)
     {
         UserControl uc = null;
-        CategorizeUpdates(informOnUpdateKind, isAloneWindowCodeBehind);
-        if (m_mandatoryForInstallUpdates.Count + m_notInformedUpdates.Count + m_updatesWithDownloadInProgress.Count == 0)
+        CategorizeUpdates(informOnUpdateKind, onlyDownloaded);
+        if (m_newCriticalUpdates.Count + m_availableCriticalUpdates.Count + m_newNormalUpdates.Count == 0)
         {
             HidePopup();
             TrayIconManager.HideTrayIcon();
             return;
         }
 
-        if (m_mandatoryForInstallUpdates.Count + m_notInformedUpdates.Count + m_updatesWithDownloadInProgress.Count == 1)
+        if (m_newCriticalUpdates.Count + m_availableCriticalUpdates.Count + m_newNormalUpdates.Count == 1)
         {
             // only one update : manage it as a special case
             ISesuUpdate single = null;
-            if (m_mandatoryForInstallUpdates.Count > 0)
+            if (m_newCriticalUpdates.Count > 0)
             {
-                single = m_mandatoryForInstallUpdates[0];
+                single = m_newCriticalUpdates[0];
             }
-            else if (m_notInformedUpdates.Count > 0)
+            else if (m_availableCriticalUpdates.Count > 0)
             {
-                single = m_notInformedUpdates[0];
+                single = m_availableCriticalUpdates[0];
             }
-            else if (m_updatesWithDownloadInProgress.Count > 0)
+            else if (m_newNormalUpdates.Count > 0)
             {
-                single = m_updatesWithDownloadInProgress[0];
+                single = m_newNormalUpdates[0];
             }
             else
             {
@@ -138,23 +138,23 @@ public sealed class PopupManager
         {
             m_updatePopupWindow.Close();
             m_updatePopupWindow = null;
-            SetAllSesuUpdateReadyForInstall(null);
+            SetCurrentUpdates(null);
         }
     }
 
     public ReadOnlyCollection<ISesuUpdate> GetCriticalUpdates()
     {
-        return m_mandatoryForInstallUpdates.AsReadOnly();
+        return m_newCriticalUpdates.AsReadOnly();
     }
 
     public ReadOnlyCollection<ISesuUpdate> GetRecommendedUpdates()
     {
-        return m_notInformedUpdates.AsReadOnly();
+        return m_availableCriticalUpdates.AsReadOnly();
     }
 
     public ReadOnlyCollection<ISesuUpdate> GetOptionalUpdates()
     {
-        return m_updatesWithDownloadInProgress.AsReadOnly();
+        return m_newNormalUpdates.AsReadOnly();
     }
 
     public ISesuUpdate GetSelectedUpdate()
@@ -169,52 +169,52 @@ public sealed class PopupManager
 
     public ReadOnlyCollection<ISesuUpdate> GetCurrentUpdates()
     {
-        return m_allSesuUpdateReadyForInstall;
+        return m_currentUpdates;
     }
 
-    private void SetAllSesuUpdateReadyForInstall(ReadOnlyCollection<ISesuUpdate> value)
+    private void SetCurrentUpdates(ReadOnlyCollection<ISesuUpdate> value)
     {
-        m_allSesuUpdateReadyForInstall = value;
+        m_currentUpdates = value;
     }
 
-    public void CategorizeUpdates(InformOnUpdateKind updateKindsFilter, bool isAloneWindowCodeBehind)
+    public void CategorizeUpdates(InformOnUpdateKind updateKindsFilter, bool onlyDownloaded)
     {
-        if (m_mandatoryForInstallUpdates != null)
+        if (m_newCriticalUpdates != null)
         {
-            m_mandatoryForInstallUpdates.Clear();
+            m_newCriticalUpdates.Clear();
         }
 
-        if (m_notInformedUpdates != null)
+        if (m_availableCriticalUpdates != null)
         {
-            m_notInformedUpdates.Clear();
+            m_availableCriticalUpdates.Clear();
         }
 
-        if (m_updatesWithDownloadInProgress != null)
+        if (m_newNormalUpdates != null)
         {
-            m_updatesWithDownloadInProgress.Clear();
+            m_newNormalUpdates.Clear();
         }
 
-        if ((updateKindsFilter & InformOnUpdateKind.DownloadCompleted) == InformOnUpdateKind.DownloadCompleted)
+        if ((updateKindsFilter & InformOnUpdateKind.NewCritical) == InformOnUpdateKind.NewCritical)
         {
-            m_mandatoryForInstallUpdates = GetMandatoryListByFilter(true, true, isAloneWindowCodeBehind);
+            m_newCriticalUpdates = GetUpdatesByFilter(true, true, onlyDownloaded);
         }
-        if ((updateKindsFilter & InformOnUpdateKind.DownloadPausedOrCanceled) == InformOnUpdateKind.DownloadPausedOrCanceled)
+        if ((updateKindsFilter & InformOnUpdateKind.AvailableCritical) == InformOnUpdateKind.AvailableCritical)
         {
-            m_notInformedUpdates = GetMandatoryListByFilter(true, false, isAloneWindowCodeBehind);
-            if (isAloneWindowCodeBehind)
+            m_availableCriticalUpdates = GetUpdatesByFilter(true, false, onlyDownloaded);
+            if (onlyDownloaded)
             {
                 AddCanceledAndPaused();
             }
         }
-        if ((updateKindsFilter & InformOnUpdateKind.DownloadInProgress) == InformOnUpdateKind.DownloadInProgress)
+        if ((updateKindsFilter & InformOnUpdateKind.NewNormal) == InformOnUpdateKind.NewNormal)
         {
-            m_updatesWithDownloadInProgress = GetMandatoryListByFilter(false, true, isAloneWindowCodeBehind);
+            m_newNormalUpdates = GetUpdatesByFilter(false, true, onlyDownloaded);
         }
         List<ISesuUpdate> allListForInstall = new List<ISesuUpdate>();
-        allListForInstall.AddRange(m_mandatoryForInstallUpdates);
-        allListForInstall.AddRange(m_notInformedUpdates);
-        allListForInstall.AddRange(m_updatesWithDownloadInProgress);
-        SetAllSesuUpdateReadyForInstall(allListForInstall.AsReadOnly());
+        allListForInstall.AddRange(m_newCriticalUpdates);
+        allListForInstall.AddRange(m_availableCriticalUpdates);
+        allListForInstall.AddRange(m_newNormalUpdates);
+        SetCurrentUpdates(allListForInstall.AsReadOnly());
     }
 
     private void AddCanceledAndPaused()
@@ -225,15 +225,14 @@ public sealed class PopupManager
             var isCanceledOrPaused = UpdateManagerPersistent.IsDownloadPausedOrCanceled(update);
 
             bool severityCondition = update.Severity == SeverityType.Important && !isNew;
-            bool downloadStatus = isCanceledOrPaused;
-            if (severityCondition && downloadStatus)
+            if (severityCondition && isCanceledOrPaused)
             {
-                m_notInformedUpdates.Add(update);
+                m_availableCriticalUpdates.Add(update);
             }
         }
     }
 
-    private List<ISesuUpdate> GetMandatoryListByFilter(bool isImportant, bool isNew, bool isAloneWindowCodeBehind)
+    private List<ISesuUpdate> GetUpdatesByFilter(bool isImportant, bool isNew, bool onlyDownloaded)
     {
         // Inspect update collection
         var updateList = new List<ISesuUpdate>();
@@ -244,7 +243,7 @@ public sealed class PopupManager
             if (((isImportantItem && isImportant) || (!isImportantItem && !isImportant)) &&
                    ((isNewItem && isNew) || (!isNewItem && !isNew)))
             {
-                if (!isAloneWindowCodeBehind || UpdateManagerPersistent.IsFullyDownloaded(update) || update.UpdateType == UpdateType.Forced )
+                if (!onlyDownloaded || UpdateManagerPersistent.IsFullyDownloaded(update) || update.UpdateType == UpdateType.Forced )
                 {
                     updateList.Add(update);
                 }

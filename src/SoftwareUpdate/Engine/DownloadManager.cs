@@ -194,7 +194,7 @@ namespace JaldeMex.SoftwareUpdate
                     RaiseOnUiThread(GFA_DownloadSucceededEvent);
                     if (isImplicit && update.UpdateType == UpdateType.Forced && UpdateManager.DownloadSettings.IsCheckedForcedUpdate)
                     {
-                        download.StartDownloadAndWait();
+                        download.InstallAndWait();
                     }
                 }
                 else if (isImplicit && !UpdateManagerPersistent.IsDownloadPausedOrCanceled(update))

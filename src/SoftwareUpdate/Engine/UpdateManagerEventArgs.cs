@@ -27,9 +27,7 @@ namespace JaldeMex.SoftwareUpdate
     }
 
     /// <summary>
-    ///     Kinds of updates the user is told about. The popups' names for the same kinds are aliases:
-    ///     PopupManager lists new critical updates as DownloadCompleted, available (already seen) critical ones
-    ///     as DownloadPausedOrCanceled and new normal ones as DownloadInProgress.
+    ///     Kinds of updates the user is told about.
     /// </summary>
     [Flags]
     public enum InformOnUpdateKind
@@ -38,9 +36,6 @@ namespace JaldeMex.SoftwareUpdate
         NewCritical = 1,
         AvailableCritical = 2,
         NewNormal = 4,
-        DownloadCompleted = NewCritical,
-        DownloadPausedOrCanceled = AvailableCritical,
-        DownloadInProgress = NewNormal,
         ManageUpdates = NewCritical | AvailableCritical | NewNormal
     }
 

@@ -137,7 +137,7 @@ namespace JaldeMex.SoftwareUpdate
                     update.IsChecked = true;
                 }
             }
-            tabUpdates.InUpdateProcess();
+            tabUpdates.DownloadCheckedUpdates();
         }
 
         public void StartInstall(string updateId)
@@ -266,7 +266,7 @@ namespace JaldeMex.SoftwareUpdate
             {
                 if (result == CheckForUpdatesResult.NotDoneFailed)
                 {
-                    PopupManager.GetInstance().ShowCheckingPopup();
+                    PopupManager.GetInstance().ShowCheckFailedPopup();
                 }
                 else if (UpdateManager.AvailableUpdates.Count == 1 && !UpdateManagerPersistent.IsFullyDownloaded(UpdateManager.AvailableUpdates[0]))
                 {

@@ -332,7 +332,7 @@ public sealed class UpdateCenterViewModel : NotifyBase
 
     public ICommand ShowPopupCheckForUpdatesFailed => new RelayCommand(() =>
     {
-        PopupManager.GetInstance().ShowCheckingPopup();
+        PopupManager.GetInstance().ShowCheckFailedPopup();
     });
 
     public ICommand RefreshCheckForUpdatesFailed => new RelayCommand(() =>

@@ -68,7 +68,7 @@ public sealed class DownloadPromptController
                 {
                     GetHostWindow().DialogResult = true;
                     TabUpdatesViewModel.TabUpdatesInstance.StartDownloadAnyway = true;
-                    TabUpdatesViewModel.TabUpdatesInstance.InUpdateProcess();
+                    TabUpdatesViewModel.TabUpdatesInstance.DownloadCheckedUpdates();
                     GetHostWindow().Close();
                 }
             });

@@ -134,7 +134,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         public UpdateViewModel GetForcedUpdateViewModelIfCurrent =>
             _updates.FirstOrDefault(u => u.UpdateInfo[0].UpdateType == UpdateType.Forced);
 
-        public ICommand Download => new RelayCommand(InUpdateProcess, () => CanDownload);
+        public ICommand Download => new RelayCommand(DownloadCheckedUpdates, () => CanDownload);
 
         public ICommand CheckForUpdates => new RelayCommand(() => MainWindow.Instance?.CheckAgainForUpdates(false));
 
@@ -208,7 +208,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         /// LocationErrorMessage on them; too little free space asks the user (MessageWindow).
         /// StartDownloadAnyway skips both checks once (the download creates the folder).
         /// </summary>
-        public void InUpdateProcess()
+        public void DownloadCheckedUpdates()
         {
             var downloadAnyway = StartDownloadAnyway;
             StartDownloadAnyway = false;
@@ -257,7 +257,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             Log.Information("Resume or retry download of " + updateViewModel.UpdateInfo[0].Title);
             updateViewModel.LastDownloadError = null;
             updateViewModel.IsChecked = true;
-            GetInstance()?.InUpdateProcess();
+            GetInstance()?.DownloadCheckedUpdates();
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
 
         private static bool HasEnoughFreeSpace(DirectoryInfo location, System.Collections.Generic.IEnumerable<UpdateViewModel> updates)
         {
-            long needed = updates.Sum(u => (long)u.UpdateInfo[0].DownloadSize);
+            long needed = updates.Sum(u => u.UpdateInfo[0].DownloadSize);
             try
             {
                 long available = new DriveInfo(location.Root.FullName).AvailableFreeSpace;

@@ -14,7 +14,6 @@ using Path = System.IO.Path;
 using JaldeMex.SesuUtilities;
 using App.Strings;
 using Presentation;
-using UpdateDialogType = Presentation.WindowMode;
 using JaldeMex.SoftwareUpdate.ViewModels.TabSettings;
 
 namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
@@ -49,8 +48,8 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
         DownloadStage _currentStage;
 
         bool _userHasCancelledDownload;
-        Exception _lastDownloadTaskException;
-        bool _inDownloadTaskExecuteMethod;
+        Exception _updateInstallError;
+        bool _updateInstallErrorInDebugInfo;
         EventHandler _isEnabledChanged;
         EventHandler _isCheckedChanged;
 
@@ -469,12 +468,12 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 if (Application.Current != null)
                 {
                     IsChecked = true;
-                    new MessageWindow(UpdateDialogType.MissingFileLocation) { Owner = MainWindow.Instance }.ShowDialog();
+                    new MessageWindow(WindowMode.MissingFileLocation) { Owner = MainWindow.Instance }.ShowDialog();
                    
                     return;
                 }
 
-                TabUpdatesViewModel.GetInstance().DialogTypeForUnitTest = UpdateDialogType.MissingFileLocation;
+                TabUpdatesViewModel.GetInstance().DialogTypeForUnitTest = WindowMode.MissingFileLocation;
                 return;
             }
 
@@ -483,12 +482,12 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 if (Application.Current != null)
                 {
                     IsChecked = true;
-                    new MessageWindow(UpdateDialogType.InsufficientUpdateDownloadMemory) { Owner = MainWindow.Instance }.ShowDialog();
+                    new MessageWindow(WindowMode.InsufficientUpdateDownloadMemory) { Owner = MainWindow.Instance }.ShowDialog();
 
                     return;
                 }
 
-                TabUpdatesViewModel.GetInstance().DialogTypeForUnitTest = UpdateDialogType.InsufficientUpdateDownloadMemory;
+                TabUpdatesViewModel.GetInstance().DialogTypeForUnitTest = WindowMode.InsufficientUpdateDownloadMemory;
                 return;
             }
 
@@ -617,7 +616,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             {
                 if (rebootPending != null)
                 {
-                    new MessageWindow(UpdateDialogType.RestartRequiredBeforeUpdate) { Owner = MainWindow.Instance }.ShowDialog();
+                    new MessageWindow(WindowMode.RestartRequiredBeforeUpdate) { Owner = MainWindow.Instance }.ShowDialog();
                     return;
                 }
             }
@@ -676,7 +675,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             //If the downloaded file is an executable we run it
 
             var updateRegistryKeySubFolder = RegistryUtilities.HKCU_TryGetString(BrandIdentity.StartupUpdate, BrandIdentity.SwName);
-            UpdateInstallErrorMessage = null;
+            UpdateInstallError = null;
             UpdateInstallErrorInDebugInfo = false;
             try
             {
@@ -700,9 +699,9 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 else
                 {
                     UpdateInfo[0].DownloadProgress += UpdateViewModel_InstallDownloadProgress;
-                    var extendedInstallerProcess = Path.GetDirectoryName(LastSuccessfulDownloadPath);
+                    var downloadFolder = Path.GetDirectoryName(LastSuccessfulDownloadPath);
                     var updateFileNameWithExtension = Path.GetFileName(LastSuccessfulDownloadPath);
-                    var startDownloadResult = UpdateInfo[0].StartDownload(extendedInstallerProcess, updateFileNameWithExtension, RegistryUtilities.GetProxyDescription(), true);
+                    var startDownloadResult = UpdateInfo[0].StartDownload(downloadFolder, updateFileNameWithExtension, RegistryUtilities.GetProxyDescription(), true);
                     Log.Information("startDownloadResult == " + startDownloadResult);
                     if (startDownloadResult == StartDownloadResult.InProgress)
                     {
@@ -719,7 +718,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             }
         }
 
-        public void StartDownloadAndWait()
+        public void InstallAndWait()
         {
             InstallInternal();
             while (_isInstalling)
@@ -737,7 +736,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
                 if (_process.ExitCode == 3010 || _process.ExitCode == 1641)
                 {
                     // the installer needs a restart to finish
-                    Application.Current?.Dispatcher.BeginInvoke((Action) (() => new MessageWindow(UpdateDialogType.RestartRequiredAfterUpdate) { Owner = MainWindow.Instance }.ShowDialog()));
+                    Application.Current?.Dispatcher.BeginInvoke((Action) (() => new MessageWindow(WindowMode.RestartRequiredAfterUpdate) { Owner = MainWindow.Instance }.ShowDialog()));
                 }
                 _process = null;
             }
@@ -746,22 +745,22 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
 
         void FinishInstall()
         {
-            if (UpdateInstallErrorMessage != null)
+            if (UpdateInstallError != null)
             {
-                Application.Current?.Dispatcher.Invoke((Action) ShowErrorMessageDialogAndReload);
+                Application.Current?.Dispatcher.Invoke(ShowErrorMessageDialogAndReload);
                 _isInstalling = false;
-                Application.Current?.Dispatcher.Invoke((Action) CommandManager.InvalidateRequerySuggested);
-                Application.Current?.Dispatcher.Invoke((Action) (() =>
+                Application.Current?.Dispatcher.Invoke(CommandManager.InvalidateRequerySuggested);
+                Application.Current?.Dispatcher.Invoke(() =>
                 {
                     System.Windows.Input.Mouse.OverrideCursor = null;
-                }));
+                });
             }
             else
             {
-                Application.Current?.Dispatcher.Invoke((Action) (() =>
+                Application.Current?.Dispatcher.Invoke(() =>
                 {
                     System.Windows.Input.Mouse.OverrideCursor = Cursors.Wait;                    
-                }));
+                });
                 UpdateManager.EndUpdateValidityCheck += UpdateManager_EndUpdateValidityCheck;
                 UpdateManager.StartUpdateValidityCheck(UpdateInfo[0]);
             }
@@ -772,10 +771,10 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             UpdateManager.EndUpdateValidityCheck -= UpdateManager_EndUpdateValidityCheck;
 
             // Delete GUI "working" animation
-            Application.Current?.Dispatcher.Invoke((Action) (() =>
+            Application.Current?.Dispatcher.Invoke(() =>
             {
                 System.Windows.Input.Mouse.OverrideCursor = null;
-            }));
+            });
 
             if (!e.IsUpdateStillValid)
             {
@@ -899,9 +898,9 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             }
             Log.Information("Just finished waiting in foreground for downlaod to complete, for update with Title=" + UpdateInfo[0].Title);
             
-            const string m3FixErrorMsg = "Download method exited with increased events counter";
+            const string eventsCounterErrorMessage = "Download method exited with increased events counter";
             var lastDownloadError = UpdateInfo[0].ErrorsDuringLastDownload;
-            if (lastDownloadError != null && lastDownloadError.Contains(m3FixErrorMsg) && DataCollector.LastInstantiated != null)
+            if (lastDownloadError != null && lastDownloadError.Contains(eventsCounterErrorMessage) && DataCollector.LastInstantiated != null)
             {
                 DataCollector.LastInstantiated.EnqueueRuntimeProfileValue("SW_DownloadProgressEventsFixedViaDownloadRestartCount", 
                     lastDownloadError + UpdateInfo[0].Title);
@@ -1128,11 +1127,11 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
 
             if (!UpdateInstallErrorInDebugInfo)
             {
-                ErrorReporter.ShowErrorMessageDialog(UpdateInstallErrorMessage.Message);
+                ErrorReporter.ShowErrorMessageDialog(UpdateInstallError.Message);
             }
             else
             {
-                ErrorReporter.ShowErrorMessageDialogInDebugInfo(UpdateInstallErrorMessage.Message);
+                ErrorReporter.ShowErrorMessageDialogInDebugInfo(UpdateInstallError.Message);
             }
         }
 
@@ -1148,7 +1147,7 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             {
                 if (e.Exc != null)
                 {
-                    UpdateInstallErrorMessage = e.Exc;
+                    UpdateInstallError = e.Exc;
                 }
                 Application.Current?.Dispatcher.Invoke( () =>
                 {
@@ -1169,16 +1168,16 @@ namespace JaldeMex.SoftwareUpdate.ViewModels.TabUpdates
             }
         }
 
-        Exception UpdateInstallErrorMessage
+        Exception UpdateInstallError
         {
-            get { return _lastDownloadTaskException; }
-            set { _lastDownloadTaskException = value; }
+            get { return _updateInstallError; }
+            set { _updateInstallError = value; }
         }
 
         bool UpdateInstallErrorInDebugInfo
         {
-            get { return _inDownloadTaskExecuteMethod; }
-            set { _inDownloadTaskExecuteMethod = value; }
+            get { return _updateInstallErrorInDebugInfo; }
+            set { _updateInstallErrorInDebugInfo = value; }
         }
 
         void SetDownloadStatusTextToDownloading()
